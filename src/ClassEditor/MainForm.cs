@@ -161,7 +161,7 @@ namespace ClassEditor
 
             // This runs whatever the dialog returned. A row is added only when the dialog supplies
             // a class.
-            global::Models.ClassInfo newClassInfo2 = frmStartup.SelectClassInfo;
+            global::Models.ClassInfo newClassInfo2 = frmStartup.AddedClass;
             if (newClassInfo2 != null)
             {
                 // All rows are deselected first, so only the added class ends up selected.
@@ -235,7 +235,7 @@ namespace ClassEditor
             // ソース出力画面立ち上げ
             {
                 var f = new PropertyEditorDialog();
-                f.SetClassInfo(classInfo, allClassInfos);
+                f.SetOutputTargets(classInfo, allClassInfos);
 
                 f.ShowDialog();
             }
@@ -252,9 +252,9 @@ namespace ClassEditor
             var f = new ViewOptionsDialog();
             f.ShowDialog();
 
-            // Only when the dialog reports a save are the headers and the type mapper rebuilt for
-            // the chosen language.
-            if (f.DataSavedFlag)
+            // Only when the dialog reports a language change are the headers and the type mapper
+            // rebuilt for the chosen language.
+            if (f.LanguageChanged)
             {
                 // グリッドの内容を再表示
                 this.ClassGridView.SetLanguageHeaders(global::Models.AppSettings.ProgramLanguage);
@@ -499,7 +499,6 @@ namespace ClassEditor
             this.ClassGridView.RowTemplate.Height = 21;
             this.ClassGridView.Size = new System.Drawing.Size(331, 514);
             this.ClassGridView.TabIndex = 2;
-            this.ClassGridView.Resize += new System.EventHandler(this.ClassGridView_Resize);
             this.ClassGridView.ClassChanging += new global::Controls.ClassGrid.ClassChangingHandler(this.ClassGridView_CanGridChangeEvent);
             this.ClassGridView.ClassChanged += new global::Controls.ClassGrid.ClassChangedHandler(this.ClassGridView_ClassChangeEvent);
 

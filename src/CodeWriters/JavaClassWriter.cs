@@ -68,8 +68,8 @@ namespace CodeWriters
                     string initValue = NameFormatter.GetInitValue(item);    // 初期値項目
                     // Field names start lower case and method names upper case, e.g. "UserId"
                     // gives field userId and getUserId/setUserId.
-                    string memberName = NameFormatter.ToLowerFirst(item.ClassGridView);   // メンバ変数用
-                    NameFormatter.ToUpperFirst(item.ClassGridView);
+                    string memberName = NameFormatter.ToFieldName(item.ClassGridView);   // メンバ変数用
+                    NameFormatter.ToPropertyName(item.ClassGridView);
                     line = "/**";
                     writer.WriteLine(Indent(1) + line);
                     line = " * " + item.LogicalName;
@@ -94,8 +94,8 @@ namespace CodeWriters
             {
                 if (item.GetEnabled || item.SetEnabled)
                 {
-                    string memberName = NameFormatter.ToLowerFirst(item.ClassGridView);
-                    string methodName = NameFormatter.ToUpperFirst(item.ClassGridView);
+                    string memberName = NameFormatter.ToFieldName(item.ClassGridView);
+                    string methodName = NameFormatter.ToPropertyName(item.ClassGridView);
                     // getメソッド出力
                     if (item.GetEnabled)
                     {

@@ -58,7 +58,7 @@ namespace CodeWriters
             {
                 this.WriteClassic(writer, classInfo);                                // 従来形
             }
-            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Standard)
+            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Summary)
             {
                 this.WriteFieldAndProperty(writer, classInfo);                       // プロパティのみ
             }
@@ -141,9 +141,9 @@ namespace CodeWriters
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
-                        // This uses NameFormatter.GetInitialValue and not this class's
+                        // This uses NameFormatter.GetInitValue and not this class's
                         // GetInitialValue, so how String values are quoted depends on that helper.
-                        string initValue = NameFormatter.GetInitialValue(item);
+                        string initValue = NameFormatter.GetInitValue(item);
                         string fieldDefinition = "Private _" + NameFormatter.ToFieldName(item.ClassGridView) + " As " + item.DataType;
                         if (initValue != "") line = fieldDefinition + " = " + initValue; else line = fieldDefinition;
                         writer.WriteLine(Indent(1) + "''' <summary>" + item.LogicalName + "</summary>");

@@ -362,7 +362,7 @@ namespace CodeWriters
                     string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
                     // Uses NameFormatter's default rather than the VB or C# rules in this file, so
                     // string quoting follows that helper.
-                    string defaultValue = Helpers.NameFormatter.GetDefaultValue(item);
+                    string defaultValue = Helpers.NameFormatter.GetInitValue(item);
                     if (defaultValue != "")
                     {
                         // Only enabled items with a non-empty default are assigned; the rest keep
@@ -619,7 +619,7 @@ namespace CodeWriters
 
             // Mode to style: Hidden writes all fields and then all properties; Summary writes each
             // field next to its property; Detailed writes auto-properties with a constructor;
-            // AutoProperty writes auto-properties with initializers. An unmatched mode writes only
+            // Full writes auto-properties with initializers. An unmatched mode writes only
             // the header comment and leaves the writer open.
             switch (global::Models.AppSettings.EasyDisplayCSharp)
             {
@@ -635,7 +635,7 @@ namespace CodeWriters
 					// 自動プロパティ
 					WriteAutoPropertiesWithConstructor(writer, classInfo);
 					break;
-				case global::Models.SettingEnums.CSharpDisplayMode.AutoProperty:
+				case global::Models.SettingEnums.CSharpDisplayMode.Full:
 					// 自動プロパティ（初期化子）
 					WriteAutoPropertiesWithInitializers(writer, classInfo);
 					break;

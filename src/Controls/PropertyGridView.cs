@@ -146,7 +146,7 @@ namespace Controls
                     editProcess = new Converters.CSharpTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.VbNet:
-                    editProcess = new Converters.VbNetTypeMapper();
+                    editProcess = new Converters.CppTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.Java:
                     editProcess = new Converters.ShorthandTypeMapper();
@@ -158,7 +158,7 @@ namespace Controls
                     editProcess = new Converters.VbTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.Cpp:
-                    editProcess = new Converters.CppTypeMapper();
+                    editProcess = new Converters.VbNetTypeMapper();
                     break;
             }
 

@@ -10,7 +10,7 @@ namespace Helpers
         /// 一文字目を大文字にしてstringを返します
         /// </summary>
         /// <param name="text">対象文字列</param>
-        public static string ToUpperFirst(string text)
+        public static string ToPropertyName(string text)
         {
             // Null and empty are returned unchanged.
             if ((text == null) || (text.Length == 0))
@@ -38,7 +38,7 @@ namespace Helpers
         /// 一文字目を小文字にしてstringを返します
         /// </summary>
         /// <param name="text">対象文字列</param>
-        public static string ToLowerFirst(string text)
+        public static string ToFieldName(string text)
         {
             if ((text == null) || (text.Length == 0))
             {
@@ -46,7 +46,7 @@ namespace Helpers
             }
 
             string first = text.Substring(0, 1);
-            // Same as ToUpperFirst but to lower case, e.g. "UserId" becomes "userId".
+            // Same as ToPropertyName but to lower case, e.g. "UserId" becomes "userId".
             first = Strings.StrConv(first, Microsoft.VisualBasic.VbStrConv.Lowercase, 0x411);
             string result = "";
             if (text.Length == 1)
@@ -65,7 +65,7 @@ namespace Helpers
         /// </summary>
         /// <param name="text">文字列</param>
         /// <param name="width">文字列長さ</param>
-        public static string CenterPad(string text, int width)
+        public static string PadToWidth(string text, int width)
         {
             string result = "";
 

@@ -5,7 +5,7 @@ namespace Converters
     /// <summary>
     /// 日本語をC言語型に変換するクラス
     /// </summary>
-    public class CTypeMapper : TypeNameMapper
+    public class CppTypeMapper : TypeNameMapper
     {
         /// <summary>
         /// Codes are matched case-insensitively; an unknown code is returned as given. typeName

@@ -5,7 +5,7 @@ namespace Converters
     /// <summary>
     /// 日本語をVB.NET型に変換するクラス
     /// </summary>
-    public class VbTypeMapper : TypeNameMapper
+    public class VbNetTypeMapper : TypeNameMapper
     {
         /// <summary>
         /// Codes are matched case-insensitively; an unknown code is returned as given. typeName
