@@ -997,7 +997,7 @@ namespace CodeWriters
 					writer.WriteLine(Indent(2) + "/// <summary>" + item.LogicalName + "</summary>");
 					if (this.hasDefaultValue == true)
                     {
-						line = "public " + item.DataType + " " + propertyName + " { " + accessors + "} = " + defaultValue;
+						line = "public " + item.DataType + " " + propertyName + " { " + accessors + "} = " + defaultValue + ";";
 					}
                     else
                     {
