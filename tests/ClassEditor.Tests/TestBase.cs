@@ -22,6 +22,7 @@ namespace ClassEditor.Tests
         private readonly string settingsBackup = Path.GetTempFileName();
         private readonly object[] statics;
         private readonly List<IDisposable> owned = new List<IDisposable>();
+        private Exception failure;
 
         protected TestBase()
         {
@@ -49,6 +50,7 @@ namespace ClassEditor.Tests
             if (File.Exists(settingsBackup)) File.Move(settingsBackup, SettingsFile);
             Directory.Delete(XmlFolder, true);
             Directory.Delete(OutputFolder, true);
+            if (failure != null) throw failure;
         }
 
         private static string NewFolder()
@@ -117,7 +119,16 @@ namespace ClassEditor.Tests
                     if (form != null && form.Visible && isIt(form))
                     {
                         timer.Stop();
-                        act(form);
+                        try
+                        {
+                            act(form);
+                        }
+                        catch (Exception ex)
+                        {
+                            // Thrown out of the modal loop, it would open a dialog of its own.
+                            failure = ex;
+                            form.Close();
+                        }
                         return;
                     }
                 }
