@@ -286,6 +286,9 @@ namespace ClassEditor
             {
                 // データが変更されている場合は保存します。
                 System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？");
+                // Under Mono the focus does not return to the class grid when the box closes, and
+                // its RowEnter only loads the chosen class while the grid has focus.
+                this.ClassGridView.Focus();
                 if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // クラス情報保存

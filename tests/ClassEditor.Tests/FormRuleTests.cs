@@ -48,6 +48,7 @@ namespace ClassEditor.Tests
 
             Assert.Equal("Code", FirstName(left));
             Assert.Equal("Id", FirstName((string)classes[5, 1].Value));
+            Assert.Equal("Id", Field<PropertyGridView>(form, "PropertyGridView")[2, 0].Value);
         }
 
         [Fact]
