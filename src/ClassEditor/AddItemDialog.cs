@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Models;
 using Storage;
@@ -39,14 +40,24 @@ namespace ClassEditor
                 MessageBox.Show("物理名は必須項目です。");
                 return;
             }
+            // The XML file is named after the physical name, so it must be a valid file name and
+            // must not be the file of an existing class, which would be overwritten.
+            if (txtButsuriName.Text.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                MessageBox.Show("物理名に使用できない文字が含まれています。");
+                return;
+            }
+            if (File.Exists(AppSettings.ReadXmlFolder + "\\" + txtButsuriName.Text + ".xml"))
+            {
+                MessageBox.Show("同じ物理名のクラスが既に存在します。");
+                return;
+            }
 
             addedClass = new ClassInfo();
             addedClass.ButsuriName = txtButsuriName.Text;
             addedClass.RonriName = txtRonriName.Text;
             addedClass.Comment = txtComment.Text;
             addedClass.IsOutput = true;
-            // The XML file is named after the physical name, so adding a class with an existing
-            // physical name writes to the same path.
             string filePath = AppSettings.ReadXmlFolder + "\\" + addedClass.ButsuriName + ".xml";
             addedClass.FilePath = filePath;
 

@@ -162,6 +162,7 @@ namespace ClassEditor
             // This runs whatever the dialog returned. A row is added only when the dialog supplies
             // a class.
             global::Models.ClassInfo newClassInfo2 = frmStartup.AddedClass;
+            frmStartup.Dispose();
             if (newClassInfo2 != null)
             {
                 // All rows are deselected first, so only the added class ends up selected.
@@ -192,12 +193,12 @@ namespace ClassEditor
                 List<global::Models.ItemRecord> propertyInfos = PropertyGridView.GetItems();
                 selectedClassInfo.Properties = propertyInfos;
 
-                // The snapshot is the reference for later change checks. It is taken before Save,
-                // so it is updated even if Save throws.
-                saveClassInfo = selectedClassInfo.Clone();
-
                 global::Storage.ClassInfoSerializer serialize = new global::Storage.ClassInfoSerializer();
                 serialize.Save(selectedClassInfo);
+
+                // The snapshot is the reference for later change checks. It is taken after Save,
+                // so a failed save leaves the edits counted as unsaved.
+                saveClassInfo = selectedClassInfo.Clone();
 
                 System.Windows.Forms.MessageBox.Show("保存が完了しました。", "保存完了");
             }
@@ -233,8 +234,8 @@ namespace ClassEditor
             }
 
             // ソース出力画面立ち上げ
+            using (var f = new PropertyEditorDialog())
             {
-                var f = new PropertyEditorDialog();
                 f.SetOutputTargets(classInfo, allClassInfos);
 
                 f.ShowDialog();
@@ -260,6 +261,7 @@ namespace ClassEditor
                 this.ClassGridView.SetLanguageHeaders(global::Models.AppSettings.ProgramLanguage);
                 this.PropertyGridView.ClassSaver(global::Models.AppSettings.ProgramLanguage);
             }
+            f.Dispose();
         }
 
         /// <summary>
@@ -285,7 +287,7 @@ namespace ClassEditor
             if (!saveClassInfo.Matches(classInfo))
             {
                 // データが変更されている場合は保存します。
-                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？");
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？", global::Models.AppInfo.Title, MessageBoxButtons.OKCancel);
                 // Under Mono the focus does not return to the class grid when the box closes, and
                 // its RowEnter only loads the chosen class while the grid has focus.
                 this.ClassGridView.Focus();

@@ -89,10 +89,10 @@ namespace CodeWriters
             }
 
             // Accessors come after all the fields, in item order, and only for items with get or
-            // set enabled.
+            // set enabled whose field was declared above.
             foreach (ItemRecord item in items)
             {
-                if (item.GetEnabled || item.SetEnabled)
+                if ((item.GetEnabled || item.SetEnabled) && item.ClassGridView != null && item.ClassGridView.Length > 0)
                 {
                     string memberName = NameFormatter.ToFieldName(item.ClassGridView);
                     string methodName = NameFormatter.ToPropertyName(item.ClassGridView);

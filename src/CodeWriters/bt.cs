@@ -748,7 +748,7 @@ namespace CodeWriters
                     writer.WriteLine(Indent(2) + "/// <summary>");
                     writer.WriteLine(Indent(2) + "/// " + item.LogicalName);
                     writer.WriteLine(Indent(2) + "/// </summary>");
-                    writer.WriteLine(Indent(2) + "private " + item.DataType + " " + propertyName);
+                    writer.WriteLine(Indent(2) + "public " + item.DataType + " " + propertyName);
                     writer.WriteLine(Indent(2) + "{");
 
                     // get
@@ -820,7 +820,7 @@ namespace CodeWriters
                     writer.WriteLine(Indent(2) + "/// </summary>");
                     writer.WriteLine(Indent(2) + "private " + item.DataType + " " + line + ";");
                     string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-                    writer.WriteLine(Indent(2) + "private " + item.DataType + " " + propertyName);
+                    writer.WriteLine(Indent(2) + "public " + item.DataType + " " + propertyName);
                     writer.WriteLine(Indent(2) + "{");
 
                     // get
@@ -923,9 +923,9 @@ namespace CodeWriters
                 {
                     if (item.ClassGridView != null && item.ClassGridView.Length != 0)
                     {
-                        // Only items with Set enabled get a constructor assignment; a get-only
-                        // item with a default is not assigned.
-                        if (item.SetEnabled)
+                        // Every enabled item with a default is assigned; a get-only item has a
+                        // private setter, which the constructor can use.
+                        if (item.GetEnabled || item.SetEnabled)
                         {
                             string defaultValue = this.GetDefaultValue(item);
                             if (defaultValue != "")

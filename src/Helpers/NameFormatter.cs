@@ -67,7 +67,7 @@ namespace Helpers
         /// <param name="width">文字列長さ</param>
         public static string PadToWidth(string text, int width)
         {
-            string result = "";
+            string result = text;
 
             // 文字列のバイト数取得
             int byteCount = System.Text.Encoding.GetEncoding("Shift_JIS").GetByteCount(text);
@@ -80,8 +80,7 @@ namespace Helpers
                 string spaces = new string(' ', padding);
                 result = spaces + text;
             }
-            // Text as wide as the width or wider returns empty, not the text; there is no right
-            // padding.
+            // Text as wide as the width or wider is returned as is; there is no right padding.
             return result;
         }
 

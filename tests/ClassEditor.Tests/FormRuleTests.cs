@@ -31,8 +31,10 @@ namespace ClassEditor.Tests
             Assert.Equal(saved, FirstName(path));
         }
 
-        [Fact]
-        public void SwitchingClassSavesEditsOfTheClassLeft()
+        [Theory]
+        [InlineData(DialogResult.OK, "Code")]
+        [InlineData(DialogResult.Cancel, "Id")]
+        public void SwitchingClassAsksBeforeSavingEditsOfTheClassLeft(DialogResult answer, string saved)
         {
             WriteClass(UserClass("A"));
             WriteClass(UserClass("B"));
@@ -41,18 +43,18 @@ namespace ClassEditor.Tests
             string left = (string)classes[5, 0].Value;
             Field<PropertyGridView>(form, "PropertyGridView")[2, 0].Value = "Code";
             classes.Focus();
-            AnswerMessageBox(DialogResult.OK);
+            AnswerMessageBox(answer);
 
             classes.CurrentCell = classes[2, 1];
             Application.DoEvents();
 
-            Assert.Equal("Code", FirstName(left));
+            Assert.Equal(saved, FirstName(left));
             Assert.Equal("Id", FirstName((string)classes[5, 1].Value));
             Assert.Equal("Id", Field<PropertyGridView>(form, "PropertyGridView")[2, 0].Value);
         }
 
         [Fact]
-        public void SaveButtonWritesGridAndTakesNewSnapshot()
+        public void SaveButtonWritesGridAndTakesNewSnapshotOnlyWhenSaved()
         {
             string path = WriteClass(UserClass()).FilePath;
             MainForm form = ShowMainForm();
@@ -63,24 +65,37 @@ namespace ClassEditor.Tests
 
             Assert.Equal("Code", FirstName(path));
             Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ClassGridView);
+
+            File.Delete(path);
+            Directory.CreateDirectory(path);
+            Field<PropertyGridView>(form, "PropertyGridView")[2, 0].Value = "Key";
+            AnswerMessageBox(DialogResult.OK);
+            Click(form, "tsBtnSave_Click");
+            Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ClassGridView);
         }
 
         [Fact]
-        public void NewClassNeedsPhysicalName()
+        public void NewClassNeedsFreeFileSafePhysicalName()
         {
+            string path = WriteClass(UserClass()).FilePath;
             MainForm form = ShowMainForm();
             WhenShown<AddItemDialog>(dialog =>
             {
-                AnswerMessageBox(DialogResult.OK);
-                Click(dialog, "btnAdd_Click");
-                Assert.Null(dialog.AddedClass);
+                foreach (string name in new[] { "", "User", "a/b" })
+                {
+                    Field<TextBox>(dialog, "txtButsuriName").Text = name;
+                    AnswerMessageBox(DialogResult.OK);
+                    Click(dialog, "btnAdd_Click");
+                    Assert.Null(dialog.AddedClass);
+                }
                 Click(dialog, "btnClose_Click");
             });
 
             Click(form, "tsBtnNew_Click");
 
-            Assert.Empty(Directory.GetFiles(XmlFolder));
-            Assert.Empty(Field<ClassGrid>(form, "ClassGridView").Rows);
+            Assert.Equal(new[] { path }, Directory.GetFiles(XmlFolder));
+            Assert.Equal(2, new ClassInfoSerializer().Load(path).Properties.Count);
+            Assert.Single(Field<ClassGrid>(form, "ClassGridView").Rows);
         }
 
         [Fact]
@@ -183,7 +198,7 @@ namespace ClassEditor.Tests
         public void BannerTextIsCentredByShiftJisWidth()
         {
             Assert.Equal(new string(' ', 13) + "コンストラクタ", NameFormatter.PadToWidth("コンストラクタ", 40));
-            Assert.Equal("", NameFormatter.PadToWidth(new string('a', 40), 40));
+            Assert.Equal(new string('a', 40), NameFormatter.PadToWidth(new string('a', 40), 40));
         }
     }
 }

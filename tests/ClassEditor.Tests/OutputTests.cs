@@ -39,8 +39,8 @@ namespace ClassEditor.Tests
         }
 
         [Theory]
-        [InlineData(SettingEnums.CSharpDisplayMode.Hidden, "\t\tprivate int id = 5;\n\n\t\t/// <summary>名前</summary>")]
-        [InlineData(SettingEnums.CSharpDisplayMode.Summary, "\t\tprivate int id = 5;\n\t\tprivate int Id\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.Hidden, "\t\tprivate String name = \"abc\";\n\n\t\t/// <summary>\n\t\t/// 番号\n\t\t/// </summary>\n\t\tpublic int Id\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.Summary, "\t\tprivate int id = 5;\n\t\tpublic int Id\n")]
         [InlineData(SettingEnums.CSharpDisplayMode.Detailed, "\t\tpublic User()\n\t\t{\n\t\t\tthis.Id = 5;\n")]
         [InlineData(SettingEnums.CSharpDisplayMode.Full, "\t\tpublic int Id { get; set; } = 5;\n")]
         public void CSharpDisplayModes(SettingEnums.CSharpDisplayMode mode, string expected)
@@ -77,6 +77,7 @@ namespace ClassEditor.Tests
         public void AccessFlagsShapeTheProperties()
         {
             AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
+            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Detailed;
             ClassInfo info = UserClass();
             info.Properties[0].SetEnabled = false;
             info.Properties[1].GetEnabled = false;
@@ -85,6 +86,11 @@ namespace ClassEditor.Tests
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Cpp;
             CreateWriter().Generate(info);
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Python;
+            CreateWriter().Generate(info);
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
+            CreateWriter().Generate(info);
+            info.Properties.Add(new ItemRecord { DataType = "int", LogicalName = "名無し" });
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Delphi;
             CreateWriter().Generate(info);
 
             string vb = File.ReadAllText(Path.Combine(OutputFolder, "User.vb"));
@@ -96,6 +102,8 @@ namespace ClassEditor.Tests
             Assert.Contains("Public Property Get Items() As Collection\n\tSet Items = m_Items\n", vb6);
             Assert.Contains("Public Property Let Name(value As String)\n", vb6);
             Assert.DoesNotContain("m_Hidden", vb6);
+            Assert.Contains("\t\t\tthis.Id = 5;\n", File.ReadAllText(Path.Combine(OutputFolder, "User.cs")));
+            Assert.DoesNotContain("名無し", File.ReadAllText(Path.Combine(OutputFolder, "User.java")));
         }
 
         [Fact]

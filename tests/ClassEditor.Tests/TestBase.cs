@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Models;
@@ -141,10 +142,10 @@ namespace ClassEditor.Tests
             WhenShown<T>(f => true, act);
         }
 
-        /// <summary>Answers the next message box with the given button.</summary>
+        /// <summary>Clicks the given button of the next message box; one it lacks fails the test.</summary>
         protected void AnswerMessageBox(DialogResult answer)
         {
-            WhenShown<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = answer);
+            WhenShown<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.Controls.OfType<Button>().First(b => b.Text == answer.ToString()).PerformClick());
         }
 
         protected string[] OutputLines(string fileName)
