@@ -62,14 +62,14 @@ namespace CodeWriters
             foreach (ItemRecord item in items)
             {
                 // 物理名が存在しない場合は対象外
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     // For a String item the value is wrapped in quotes; see GetInitValue.
                     string initValue = NameFormatter.GetInitValue(item);    // 初期値項目
                     // Field names start lower case and method names upper case, e.g. "UserId"
                     // gives field userId and getUserId/setUserId.
-                    string memberName = NameFormatter.ToFieldName(item.ClassGridView);   // メンバ変数用
-                    NameFormatter.ToPropertyName(item.ClassGridView);
+                    string memberName = NameFormatter.ToFieldName(item.ButsuriName);   // メンバ変数用
+                    NameFormatter.ToPropertyName(item.ButsuriName);
                     line = "/**";
                     writer.WriteLine(Indent(1) + line);
                     line = " * " + item.LogicalName;
@@ -92,10 +92,10 @@ namespace CodeWriters
             // set enabled whose field was declared above.
             foreach (ItemRecord item in items)
             {
-                if ((item.GetEnabled || item.SetEnabled) && item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if ((item.GetEnabled || item.SetEnabled) && item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
-                    string memberName = NameFormatter.ToFieldName(item.ClassGridView);
-                    string methodName = NameFormatter.ToPropertyName(item.ClassGridView);
+                    string memberName = NameFormatter.ToFieldName(item.ButsuriName);
+                    string methodName = NameFormatter.ToPropertyName(item.ButsuriName);
                     // getメソッド出力
                     if (item.GetEnabled)
                     {

@@ -135,16 +135,16 @@ namespace CodeWriters
             List<ItemRecord> items = classInfo.Properties;
             foreach (ItemRecord item in items)
             {
-                // Items with an empty ClassGridView, or with neither get nor set enabled, produce
+                // Items with an empty ButsuriName, or with neither get nor set enabled, produce
                 // neither a field nor a property; every writer repeats this same filter.
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
                         // This uses NameFormatter.GetInitValue and not this class's
                         // GetInitialValue, so how String values are quoted depends on that helper.
                         string initValue = NameFormatter.GetInitValue(item);
-                        string fieldDefinition = "Private _" + NameFormatter.ToFieldName(item.ClassGridView) + " As " + item.DataType;
+                        string fieldDefinition = "Private _" + NameFormatter.ToFieldName(item.ButsuriName) + " As " + item.DataType;
                         if (initValue != "") line = fieldDefinition + " = " + initValue; else line = fieldDefinition;
                         writer.WriteLine(Indent(1) + "''' <summary>" + item.LogicalName + "</summary>");
                         // 検索用（コピペしやすいように変数定義部分は１行にしておく）
@@ -161,7 +161,7 @@ namespace CodeWriters
             isFirst = true;
             foreach (ItemRecord item in items)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
@@ -173,8 +173,8 @@ namespace CodeWriters
                         {
                             writer.WriteLine("");
                         }
-                        string propertyName = NameFormatter.ToPropertyName(item.ClassGridView);
-                        string fieldName = "_" + NameFormatter.ToFieldName(item.ClassGridView);
+                        string propertyName = NameFormatter.ToPropertyName(item.ButsuriName);
+                        string fieldName = "_" + NameFormatter.ToFieldName(item.ButsuriName);
 
                         writer.WriteLine(Indent(1) + "''' <summary>");
                         writer.WriteLine(Indent(1) + "''' " + item.LogicalName);
@@ -233,7 +233,7 @@ namespace CodeWriters
             List<ItemRecord> items = classInfo.Properties;
             foreach (ItemRecord item in items)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
@@ -250,8 +250,8 @@ namespace CodeWriters
 
                         string initValue = this.GetInitialValue(item);
 
-                        string propertyName = NameFormatter.ToPropertyName(item.ClassGridView);
-                        string fieldName = "_" + NameFormatter.ToFieldName(item.ClassGridView);
+                        string propertyName = NameFormatter.ToPropertyName(item.ButsuriName);
+                        string fieldName = "_" + NameFormatter.ToFieldName(item.ButsuriName);
 
                         string fieldDefinition = "Private " + fieldName + " As " + item.DataType;
                         // The field gets "= value" only when GetInitialValue returned something
@@ -317,7 +317,7 @@ namespace CodeWriters
             List<ItemRecord> items = classInfo.Properties;
             foreach (ItemRecord item in items)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
@@ -331,7 +331,7 @@ namespace CodeWriters
                             }
                         }
 
-                        string propertyName = NameFormatter.ToPropertyName(item.ClassGridView);
+                        string propertyName = NameFormatter.ToPropertyName(item.ButsuriName);
                         writer.WriteLine(Indent(1) + "''' <summary>" + item.LogicalName + "</summary>");
                         line = "Public Property " + propertyName + " As " + item.DataType;
                         writer.WriteLine(Indent(1) + line);
@@ -356,7 +356,7 @@ namespace CodeWriters
 
                 foreach (ItemRecord item in items)
                 {
-                    if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                    if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                     {
                         if (item.GetEnabled || item.SetEnabled)
                         {
@@ -365,7 +365,7 @@ namespace CodeWriters
                             // only the properties that have one.
                             if (assignValue == "") continue;
 
-                            assignName = NameFormatter.ToPropertyName(item.ClassGridView);
+                            assignName = NameFormatter.ToPropertyName(item.ButsuriName);
                             // Assigns through Me.Property; for example an item with value abc
                             // produces Me.Name = "abc".
                             line = "Me." + assignName + " = " + assignValue;
@@ -395,13 +395,13 @@ namespace CodeWriters
             List<ItemRecord> items = classInfo.Properties;
             foreach (ItemRecord item in items)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length > 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length > 0)
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
                         string initValue = this.GetInitialValue(item);
 
-                        string propertyName = NameFormatter.ToPropertyName(item.ClassGridView);
+                        string propertyName = NameFormatter.ToPropertyName(item.ButsuriName);
                         writer.WriteLine(Indent(1) + "''' <summary>" + item.LogicalName + "</summary>");
                         if (initValue != "")
                         {

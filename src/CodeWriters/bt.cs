@@ -66,7 +66,7 @@ namespace CodeWriters
                 // property.
                 if (item.GetEnabled || item.SetEnabled)
                 {
-                    propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+                    propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 
                     // 説明
                     line = "'" + item.LogicalName;
@@ -109,7 +109,7 @@ namespace CodeWriters
                 {
                     if (item.GetEnabled || item.SetEnabled)
                     {
-                        propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+                        propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 
                         // 変数名
                         initialValue = this.GetDefaultValue(item);
@@ -145,7 +145,7 @@ namespace CodeWriters
                         isValueType = false;
                         setPrefix = "Set ";
                     }
-                    propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+                    propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 
                     // 取得
                     if (item.GetEnabled)
@@ -358,8 +358,8 @@ namespace CodeWriters
             {
                 if (item.GetEnabled || item.SetEnabled)
                 {
-                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
+                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     // Uses NameFormatter's default rather than the VB or C# rules in this file, so
                     // string quoting follows that helper.
                     string defaultValue = Helpers.NameFormatter.GetInitValue(item);
@@ -386,8 +386,8 @@ namespace CodeWriters
             {
                 if (item.GetEnabled || item.SetEnabled)
                 {
-                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
+                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
 
                     // 取得
                     if (item.GetEnabled)
@@ -453,8 +453,8 @@ namespace CodeWriters
             // Every item gets a member here, whether or not its Get or Set flag is set.
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-				propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-				fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+				propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
+				fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
 				writer.WriteLine(Indent(1) + "// " + item.LogicalName);
                 writer.WriteLine(Indent(1) + item.DataType + " " + fieldName + ";");
 			}
@@ -466,8 +466,8 @@ namespace CodeWriters
 			// WriteSource defines only the enabled ones.
 			foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-				propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-				fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+				propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
+				fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
 
 				// 取得メソッド
 				writer.WriteLine(Indent(1) + "// " + item.LogicalName);
@@ -551,9 +551,9 @@ namespace CodeWriters
             {
 				line = "// " + item.LogicalName;
 				writer.WriteLine(Indent(1) + line);
-				// Uses ClassGridView as the member name as is, without NameFormatter, and includes
+				// Uses ButsuriName as the member name as is, without NameFormatter, and includes
 				// every item regardless of its Get and Set flags.
-				line = item.DataType + " " + item.ClassGridView + ";";
+				line = item.DataType + " " + item.ButsuriName + ";";
 				writer.WriteLine(Indent(1) + line);
 			}
 			writer.WriteLine("};");
@@ -697,9 +697,9 @@ namespace CodeWriters
 			bool isFirst = true;
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-                // Items with a null or empty ClassGridView are skipped, since no field or property
+                // Items with a null or empty ButsuriName are skipped, since no field or property
                 // name can be derived from them.
-                if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                 {
                 if (item.GetEnabled || item.SetEnabled)
                 {
@@ -712,14 +712,14 @@ namespace CodeWriters
                         writer.WriteLine("");
                     }
                     string defaultValue = this.GetDefaultValue(item);
-                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     if (defaultValue != "")
                     {
-                        line = Helpers.NameFormatter.ToFieldName(item.ClassGridView) + " = " + defaultValue;
+                        line = Helpers.NameFormatter.ToFieldName(item.ButsuriName) + " = " + defaultValue;
                     }
                     else
                     {
-                        line = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                        line = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     }
                     writer.WriteLine(Indent(2) + "/// <summary>" + item.LogicalName + "</summary>");
                     writer.WriteLine(Indent(2) + "private " + item.DataType + " " + line + ";");
@@ -731,7 +731,7 @@ namespace CodeWriters
             isFirst = true;
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                 {
                 if (item.GetEnabled || item.SetEnabled)
                 {
@@ -743,8 +743,8 @@ namespace CodeWriters
                     {
                         writer.WriteLine("");
                     }
-                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
-                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
+                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     writer.WriteLine(Indent(2) + "/// <summary>");
                     writer.WriteLine(Indent(2) + "/// " + item.LogicalName);
                     writer.WriteLine(Indent(2) + "/// </summary>");
@@ -793,7 +793,7 @@ namespace CodeWriters
 			bool isFirst = true;
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                 {
                 if (item.GetEnabled || item.SetEnabled)
                 {
@@ -806,7 +806,7 @@ namespace CodeWriters
                         writer.WriteLine("");
                     }
                     string defaultValue = this.GetDefaultValue(item);
-                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ClassGridView);
+                    string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     if (defaultValue != "")
                     {
                         line = fieldName + " = " + defaultValue;
@@ -819,7 +819,7 @@ namespace CodeWriters
                     writer.WriteLine(Indent(2) + "/// " + item.LogicalName);
                     writer.WriteLine(Indent(2) + "/// </summary>");
                     writer.WriteLine(Indent(2) + "private " + item.DataType + " " + line + ";");
-                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
                     writer.WriteLine(Indent(2) + "public " + item.DataType + " " + propertyName);
                     writer.WriteLine(Indent(2) + "{");
 
@@ -866,7 +866,7 @@ namespace CodeWriters
             writer.WriteLine(line);
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                 {
                 if (item.GetEnabled || item.SetEnabled)
                 {
@@ -878,7 +878,7 @@ namespace CodeWriters
 							this.hasDefaultValue = true;
 						}
 					}
-					string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+					string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 					string accessors = "";
 					// A missing Get or Set flag becomes a private accessor rather than being left
 					// out, so every property has both accessors.
@@ -921,7 +921,7 @@ namespace CodeWriters
                 writer.WriteLine(line);
                 foreach (global::Models.ItemRecord item in classInfo.Properties)
                 {
-                    if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                    if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                     {
                         // Every enabled item with a default is assigned; a get-only item has a
                         // private setter, which the constructor can use.
@@ -930,7 +930,7 @@ namespace CodeWriters
                             string defaultValue = this.GetDefaultValue(item);
                             if (defaultValue != "")
                             {
-                                string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+                                string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
                                 line = "this." + propertyName + " = " + defaultValue + ";";
                                 writer.WriteLine(Indent(3) + line);
 						    }
@@ -961,7 +961,7 @@ namespace CodeWriters
 			string defaultValue = "";
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-                if (item.ClassGridView != null && item.ClassGridView.Length != 0)
+                if (item.ButsuriName != null && item.ButsuriName.Length != 0)
                 {
                 if (item.GetEnabled || item.SetEnabled)
                 {
@@ -976,7 +976,7 @@ namespace CodeWriters
                     {
 						this.hasDefaultValue = false;
 					}
-					string propertyName = Helpers.NameFormatter.ToPropertyName(item.ClassGridView);
+					string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 					string accessors = "";
 					if (item.GetEnabled)
                     {

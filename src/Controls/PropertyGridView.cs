@@ -186,7 +186,7 @@ namespace Controls
                     this.Rows.Add(
                         this.Rows.Count.ToString(),
                         syuukeiInfo.DataType,
-                        syuukeiInfo.ClassGridView,
+                        syuukeiInfo.ButsuriName,
                         syuukeiInfo.LogicalName,
                         syuukeiInfo.InitValue,
                         syuukeiInfo.SetEnabled,
@@ -243,7 +243,7 @@ namespace Controls
                     // EditedFormattedValue also picks up a cell still in edit mode, so typing that
                     // has not been committed is included.
                     newSyuukei.DataType = System.Convert.ToString(this.Rows[i].Cells[1].EditedFormattedValue);
-                    newSyuukei.ClassGridView = System.Convert.ToString(this.Rows[i].Cells[2].EditedFormattedValue);
+                    newSyuukei.ButsuriName = System.Convert.ToString(this.Rows[i].Cells[2].EditedFormattedValue);
                     newSyuukei.LogicalName = System.Convert.ToString(this.Rows[i].Cells[3].EditedFormattedValue);
                     newSyuukei.InitValue = System.Convert.ToString(this.Rows[i].Cells[4].EditedFormattedValue);
                     newSyuukei.SetEnabled = System.Convert.ToBoolean(this.Rows[i].Cells[5].EditedFormattedValue);

@@ -74,7 +74,7 @@ namespace Models
                     isMatch = false;
                     break;
                 }
-                if (prop.ClassGridView != this.properties[idx].ClassGridView)
+                if (prop.ButsuriName != this.properties[idx].ButsuriName)
                 {
                     isMatch = false;
                     break;
@@ -129,7 +129,7 @@ namespace Models
                 // list untouched.
                 newProp = new ItemRecord();
                 newProp.DataType = oriProp.DataType;
-                newProp.ClassGridView = oriProp.ClassGridView;
+                newProp.ButsuriName = oriProp.ButsuriName;
                 newProp.LogicalName = oriProp.LogicalName;
                 newProp.InitValue = oriProp.InitValue;
                 newProp.GetEnabled = oriProp.GetEnabled;

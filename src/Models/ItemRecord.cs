@@ -8,7 +8,7 @@ namespace Models
         /// <summary>
         /// 物理名称
         /// </summary>
-        public string ClassGridView
+        public string ButsuriName
         {
             get { return _butsuriName; }
             set { _butsuriName = value; }

@@ -56,7 +56,7 @@ namespace Storage
                     ou_propData.DataType = classInfoNode.InnerText;
                     //2つめの子要素を取得:ButsuriName
                     classInfoNode = propInfo.ChildNodes.Item(1);
-                    ou_propData.ClassGridView = classInfoNode.InnerText;
+                    ou_propData.ButsuriName = classInfoNode.InnerText;
                     //3つめの子要素を取得:RonriName
                     classInfoNode = propInfo.ChildNodes.Item(2);
                     ou_propData.LogicalName = classInfoNode.InnerText;
@@ -101,7 +101,7 @@ namespace Storage
             {
                 // A property with empty type, physical name and logical name is not written, so
                 // blank grid rows are dropped on save.
-                if (prop.DataType == "" && prop.ClassGridView == "" && prop.LogicalName == "")
+                if (prop.DataType == "" && prop.ButsuriName == "" && prop.LogicalName == "")
                 {
                     continue;
                 }
@@ -110,7 +110,7 @@ namespace Storage
                 //DataType
                 writer.WriteElementString("DataType", prop.DataType);
                 //ButsuriName
-                writer.WriteElementString("ButsuriName", prop.ClassGridView);
+                writer.WriteElementString("ButsuriName", prop.ButsuriName);
                 //RonriName
                 writer.WriteElementString("RonriName", prop.LogicalName);
                 //InitValue

@@ -13,7 +13,7 @@ namespace ClassEditor.Tests
     {
         private static string FirstName(string path)
         {
-            return new ClassInfoSerializer().Load(path).Properties[0].ClassGridView;
+            return new ClassInfoSerializer().Load(path).Properties[0].ButsuriName;
         }
 
         [Theory]
@@ -64,14 +64,14 @@ namespace ClassEditor.Tests
             Click(form, "tsBtnSave_Click");
 
             Assert.Equal("Code", FirstName(path));
-            Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ClassGridView);
+            Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ButsuriName);
 
             File.Delete(path);
             Directory.CreateDirectory(path);
             Field<PropertyGridView>(form, "PropertyGridView")[2, 0].Value = "Key";
             AnswerMessageBox(DialogResult.OK);
             Click(form, "tsBtnSave_Click");
-            Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ClassGridView);
+            Assert.Equal("Code", Field<ClassInfo>(form, "saveClassInfo").Properties[0].ButsuriName);
         }
 
         [Fact]
@@ -110,7 +110,7 @@ namespace ClassEditor.Tests
 
             Call(classes, "DeleteSelectedClass");
             Assert.Equal(remaining, classes.GetSelectedClass().FilePath);
-            Assert.Equal(FirstName(remaining), Field<ClassInfo>(form, "saveClassInfo").Properties[0].ClassGridView);
+            Assert.Equal(FirstName(remaining), Field<ClassInfo>(form, "saveClassInfo").Properties[0].ButsuriName);
 
             Call(classes, "DeleteSelectedClass");
             Assert.Empty(classes.Rows);

@@ -13,7 +13,7 @@ namespace ClassEditor.Tests
     {
         private static string[] Names(List<ItemRecord> items)
         {
-            return items.Select(i => i.ClassGridView).ToArray();
+            return items.Select(i => i.ButsuriName).ToArray();
         }
 
         [Fact]
@@ -63,7 +63,7 @@ namespace ClassEditor.Tests
         {
             WriteClass(UserClass("User"));
             ClassInfo order = UserClass("Order");
-            order.Properties[0].ClassGridView = "OrderNo";
+            order.Properties[0].ButsuriName = "OrderNo";
             WriteClass(order);
             MainForm form = ShowMainForm();
             ClassGrid classes = Field<ClassGrid>(form, "ClassGridView");
@@ -82,7 +82,7 @@ namespace ClassEditor.Tests
             MainForm form = ShowMainForm();
             PropertyGridView properties = Field<PropertyGridView>(form, "PropertyGridView");
             List<ItemRecord> items = UserClass().Properties;
-            items.Add(new ItemRecord { DataType = "bool", ClassGridView = "Active", SetEnabled = false });
+            items.Add(new ItemRecord { DataType = "bool", ButsuriName = "Active", SetEnabled = false });
             properties.LoadRows(items);
 
             properties.ClearSelection();

@@ -81,8 +81,8 @@ namespace ClassEditor.Tests
             ClassInfo info = UserClass();
             info.Properties[0].SetEnabled = false;
             info.Properties[1].GetEnabled = false;
-            info.Properties.Add(new ItemRecord { DataType = "Collection", ClassGridView = "Items" });
-            info.Properties.Add(new ItemRecord { DataType = "int", ClassGridView = "Hidden", GetEnabled = false, SetEnabled = false });
+            info.Properties.Add(new ItemRecord { DataType = "Collection", ButsuriName = "Items" });
+            info.Properties.Add(new ItemRecord { DataType = "int", ButsuriName = "Hidden", GetEnabled = false, SetEnabled = false });
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Cpp;
             CreateWriter().Generate(info);
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Python;

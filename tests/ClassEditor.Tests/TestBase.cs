@@ -65,8 +65,8 @@ namespace ClassEditor.Tests
         protected static ClassInfo UserClass(string name = "User")
         {
             ClassInfo info = new ClassInfo { ButsuriName = name, RonriName = "利用者", Comment = "" };
-            info.Properties.Add(new ItemRecord { DataType = "int", ClassGridView = "Id", LogicalName = "番号", InitValue = "5" });
-            info.Properties.Add(new ItemRecord { DataType = "String", ClassGridView = "Name", LogicalName = "名前", InitValue = "abc" });
+            info.Properties.Add(new ItemRecord { DataType = "int", ButsuriName = "Id", LogicalName = "番号", InitValue = "5" });
+            info.Properties.Add(new ItemRecord { DataType = "String", ButsuriName = "Name", LogicalName = "名前", InitValue = "abc" });
             return info;
         }
 
