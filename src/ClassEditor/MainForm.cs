@@ -65,7 +65,7 @@ namespace ClassEditor
                     this.Left = global::Models.AppSettings.MainLeft;
                     this.Top = global::Models.AppSettings.MainTop;
                     this.Width = global::Models.AppSettings.MainWidth;
-                    this.Height = global::Models.AppSettings.ClassProperty;
+                    this.Height = global::Models.AppSettings.MainHeight;
                 }
 
 
@@ -91,7 +91,7 @@ namespace ClassEditor
             global::Models.AppSettings.MainLeft = this.Left;
             global::Models.AppSettings.MainTop = this.Top;
             global::Models.AppSettings.MainWidth = this.Width;
-            global::Models.AppSettings.ClassProperty = this.Height;
+            global::Models.AppSettings.MainHeight = this.Height;
 
             // 設定ファイルを保存
             global::Models.AppSettings share = new global::Models.AppSettings();

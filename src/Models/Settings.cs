@@ -16,7 +16,7 @@ namespace Models
         /// <summary> Form1サイズ 幅</summary>
         public static int MainWidth = -1;
         /// <summary> Form1サイズ 高さ</summary>
-        public static int ClassProperty = -1;
+        public static int MainHeight = -1;
         /// <summary> xmlファイルがあるフォルダ</summary>
         public static string ReadXmlFolder = System.Windows.Forms.Application.StartupPath;
         /// <summary> ソース出力フォルダ</summary>
@@ -69,7 +69,7 @@ namespace Models
             }
             if (dict.ContainsKey("MainHeight"))
             {
-                ClassProperty = Convert.ToInt32(dict["MainHeight"]);
+                MainHeight = Convert.ToInt32(dict["MainHeight"]);
             }
             if (dict.ContainsKey("ProgramLanguage"))
             {
@@ -112,7 +112,7 @@ namespace Models
             writer.WriteElementString("MainWidth", MainWidth.ToString());
             // The height is written under MainHeight so that Load can read it back from the same
             // key.
-            writer.WriteElementString("MainHeight", ClassProperty.ToString());
+            writer.WriteElementString("MainHeight", MainHeight.ToString());
             // Enumerations are stored as their numbers, so renumbering the members changes the
             // meaning of saved files.
             writer.WriteElementString("ProgramLanguage", ((Int32)ProgramLanguage).ToString());

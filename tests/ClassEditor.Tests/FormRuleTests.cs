@@ -145,16 +145,16 @@ namespace ClassEditor.Tests
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Python;
             AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Summary;
             AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Detailed;
-            AppSettings.ClassProperty = 480;
+            AppSettings.MainHeight = 480;
             new AppSettings().Save();
-            AppSettings.MainLeft = AppSettings.ClassProperty = -1;
+            AppSettings.MainLeft = AppSettings.MainHeight = -1;
             AppSettings.ReadXmlFolder = AppSettings.SourceOutputFolder = "";
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
             AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Hidden;
             AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
             new AppSettings().Load();
 
-            Assert.Equal(new[] { 7, 480 }, new[] { AppSettings.MainLeft, AppSettings.ClassProperty });
+            Assert.Equal(new[] { 7, 480 }, new[] { AppSettings.MainLeft, AppSettings.MainHeight });
             Assert.Equal(new[] { XmlFolder, OutputFolder }, new[] { AppSettings.ReadXmlFolder, AppSettings.SourceOutputFolder });
             Assert.Equal(SettingEnums.OutputLanguage.Python, AppSettings.ProgramLanguage);
             Assert.Equal(SettingEnums.CSharpDisplayMode.Summary, AppSettings.EasyDisplayCSharp);

@@ -214,10 +214,10 @@ namespace ClassEditor.Tests
 
             form.Close();
 
-            Assert.Equal(new[] { 40, 30, 900, 600 }, new[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.ClassProperty });
-            AppSettings.MainLeft = AppSettings.MainTop = AppSettings.MainWidth = AppSettings.ClassProperty = -1;
+            Assert.Equal(new[] { 40, 30, 900, 600 }, new[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.MainHeight });
+            AppSettings.MainLeft = AppSettings.MainTop = AppSettings.MainWidth = AppSettings.MainHeight = -1;
             new AppSettings().Load();
-            Assert.Equal(new[] { 40, 30, 900, 600 }, new[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.ClassProperty });
+            Assert.Equal(new[] { 40, 30, 900, 600 }, new[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.MainHeight });
         }
     }
 }

@@ -27,7 +27,7 @@ namespace ClassEditor.Tests
 
         protected TestBase()
         {
-            statics = new object[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.ClassProperty,
+            statics = new object[] { AppSettings.MainLeft, AppSettings.MainTop, AppSettings.MainWidth, AppSettings.MainHeight,
                 AppSettings.ReadXmlFolder, AppSettings.SourceOutputFolder, AppSettings.ProgramLanguage, AppSettings.EasyDisplayCSharp, AppSettings.EasyDisplayVbNet };
             File.Delete(settingsBackup);
             if (File.Exists(SettingsFile)) File.Move(SettingsFile, settingsBackup);
@@ -41,7 +41,7 @@ namespace ClassEditor.Tests
             AppSettings.MainLeft = (int)statics[0];
             AppSettings.MainTop = (int)statics[1];
             AppSettings.MainWidth = (int)statics[2];
-            AppSettings.ClassProperty = (int)statics[3];
+            AppSettings.MainHeight = (int)statics[3];
             AppSettings.ReadXmlFolder = (string)statics[4];
             AppSettings.SourceOutputFolder = (string)statics[5];
             AppSettings.ProgramLanguage = (SettingEnums.OutputLanguage)statics[6];
