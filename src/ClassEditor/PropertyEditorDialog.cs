@@ -50,8 +50,8 @@ namespace ClassEditor
                 currentPath = currentClass.FilePath;
             }
 
-            // The writer is created once, before the loop; for the CSharp setting this already
-            // deletes earlier output.
+            // The writer is created once, before the loop; for the C setting this already deletes
+            // earlier output.
             CodeWriter writer = CreateWriter();
             ClassInfoSerializer serializer = new ClassInfoSerializer();
             bool hasTarget = false;
@@ -100,31 +100,30 @@ namespace ClassEditor
         private CodeWriter CreateWriter()
         {
             CodeWriter writer = null;
-            // Each writer is chosen by the enum value exactly as paired below; the names of the
-            // writer classes and the enum members do not line up.
-            if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Java)
+            // VbClassWriter writes VB.NET and VbClassWriter2 writes VB6.
+            if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.CSharp)
             {
                 writer = new CSharpClassWriter();
             }
-            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Python)
+            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Vb6)
             {
                 writer = new VbClassWriter2();
             }
-            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Cpp)
+            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.VbNet)
             {
                 writer = new VbClassWriter();
             }
-            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.CSharp)
+            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.C)
             {
                 CStructWriter structWriter = new CStructWriter();
                 structWriter.DeleteOutput();
                 writer = structWriter;
             }
-            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.VbNet)
+            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Cpp)
             {
                 writer = new CppClassWriter();
             }
-            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Delphi)
+            else if (AppSettings.ProgramLanguage == SettingEnums.OutputLanguage.Java)
             {
                 writer = new JavaClassWriter();
             }

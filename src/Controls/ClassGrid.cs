@@ -171,10 +171,10 @@ namespace Controls
         /// <param name="language">プログラム言語</param>
         public void SetLanguageHeaders(SettingEnums.OutputLanguage language)
         {
-            // C# gets the structure headings; every other language gets the class headings.
+            // C gets the structure headings; every other language gets the class headings.
             switch (language)
             {
-                case SettingEnums.OutputLanguage.CSharp:
+                case SettingEnums.OutputLanguage.C:
                     this.Columns[2].HeaderText = "構造体物理名";
                     this.Columns[3].HeaderText = "構造体論理名";
                     return;

@@ -142,22 +142,22 @@ namespace Controls
             // A language with no case leaves the mapper null, and type completion is then skipped.
             switch (templateKindNo)
             {
-                case global::Models.SettingEnums.OutputLanguage.CSharp:
+                case global::Models.SettingEnums.OutputLanguage.C:
                     editProcess = new Converters.CSharpTypeMapper();
                     break;
-                case global::Models.SettingEnums.OutputLanguage.VbNet:
+                case global::Models.SettingEnums.OutputLanguage.Cpp:
                     editProcess = new Converters.CppTypeMapper();
                     break;
-                case global::Models.SettingEnums.OutputLanguage.Java:
+                case global::Models.SettingEnums.OutputLanguage.CSharp:
                     editProcess = new Converters.ShorthandTypeMapper();
                     break;
-                case global::Models.SettingEnums.OutputLanguage.Delphi:
+                case global::Models.SettingEnums.OutputLanguage.Java:
                     editProcess = new Converters.JavaTypeMapper();
                     break;
-                case global::Models.SettingEnums.OutputLanguage.Python:
+                case global::Models.SettingEnums.OutputLanguage.Vb6:
                     editProcess = new Converters.VbTypeMapper();
                     break;
-                case global::Models.SettingEnums.OutputLanguage.Cpp:
+                case global::Models.SettingEnums.OutputLanguage.VbNet:
                     editProcess = new Converters.VbNetTypeMapper();
                     break;
             }

@@ -22,7 +22,7 @@ namespace Models
         /// <summary> ソース出力フォルダ</summary>
         public static string SourceOutputFolder = System.Windows.Forms.Application.StartupPath;
         /// <summary> プログラム言語</summary>
-        public static SettingEnums.OutputLanguage ProgramLanguage = SettingEnums.OutputLanguage.Java;
+        public static SettingEnums.OutputLanguage ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
         /// <summary> C＃簡単表示</summary>
         public static SettingEnums.CSharpDisplayMode EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Hidden;
         /// <summary> VB簡単表示</summary>
@@ -134,18 +134,20 @@ namespace Models
         /// </summary>
         public enum OutputLanguage
         {
+            // Numbered in the order of the settings dialog's language list: C, C++, C#, VB.NET,
+            // VB6, Java.
             /// <summary>プログラム言語:C#</summary>
-            CSharp = 0,
+            C = 0,
             /// <summary>プログラム言語:VB.NET</summary>
-            VbNet = 1,
+            Cpp = 1,
             /// <summary>プログラム言語:Java</summary>
-            Java = 2,
+            CSharp = 2,
             /// <summary>プログラム言語:C++</summary>
-            Cpp = 3,
+            VbNet = 3,
             /// <summary>プログラム言語:Python</summary>
-            Python = 4,
+            Vb6 = 4,
             /// <summary>プログラム言語:Delphi</summary>
-            Delphi = 5
+            Java = 5
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace ClassEditor.Tests
         [Fact]
         public void SettingsChangeOnlyThroughRegisterAndReportLanguageChange()
         {
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
             ViewOptionsDialog dialog = new ViewOptionsDialog();
             Field<TextBox>(dialog, "txtOutputFolder").Text = XmlFolder;
             Click(dialog, "btnClose_Click");
@@ -142,21 +142,21 @@ namespace ClassEditor.Tests
             new AppSettings().Load();
             Assert.Equal(7, AppSettings.MainLeft);
 
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Python;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Vb6;
             AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Summary;
             AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Detailed;
             AppSettings.MainHeight = 480;
             new AppSettings().Save();
             AppSettings.MainLeft = AppSettings.MainHeight = -1;
             AppSettings.ReadXmlFolder = AppSettings.SourceOutputFolder = "";
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
             AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Hidden;
             AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
             new AppSettings().Load();
 
             Assert.Equal(new[] { 7, 480 }, new[] { AppSettings.MainLeft, AppSettings.MainHeight });
             Assert.Equal(new[] { XmlFolder, OutputFolder }, new[] { AppSettings.ReadXmlFolder, AppSettings.SourceOutputFolder });
-            Assert.Equal(SettingEnums.OutputLanguage.Python, AppSettings.ProgramLanguage);
+            Assert.Equal(SettingEnums.OutputLanguage.Vb6, AppSettings.ProgramLanguage);
             Assert.Equal(SettingEnums.CSharpDisplayMode.Summary, AppSettings.EasyDisplayCSharp);
             Assert.Equal(SettingEnums.VbNetDisplayMode.Detailed, AppSettings.EasyDisplayVbNet);
         }

@@ -160,7 +160,7 @@ namespace ClassEditor.Tests
         [Fact]
         public void Output_WritesSourceForCheckedClassesWithUnsavedEdits()
         {
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Delphi;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
             WriteClass(UserClass("A"));
             WriteClass(UserClass("B"));
             MainForm form = ShowMainForm();
@@ -199,7 +199,7 @@ namespace ClassEditor.Tests
             Click(form, "tsBtnSetting_Click");
 
             Assert.Equal(folder, AppSettings.SourceOutputFolder);
-            Assert.Equal(SettingEnums.OutputLanguage.CSharp, AppSettings.ProgramLanguage);
+            Assert.Equal(SettingEnums.OutputLanguage.C, AppSettings.ProgramLanguage);
             Assert.Equal(SettingEnums.CSharpDisplayMode.Detailed, AppSettings.EasyDisplayCSharp);
             Assert.Equal(SettingEnums.VbNetDisplayMode.Full, AppSettings.EasyDisplayVbNet);
             Assert.Equal("構造体物理名", Field<ClassGrid>(form, "ClassGridView").Columns[2].HeaderText);

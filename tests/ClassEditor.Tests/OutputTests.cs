@@ -26,13 +26,13 @@ namespace ClassEditor.Tests
         }
 
         [Theory]
-        [InlineData(SettingEnums.OutputLanguage.CSharp, "main.c", "struct User\n{\n\t// 番号\n\tint Id;\n")]
-        [InlineData(SettingEnums.OutputLanguage.VbNet, "User.cpp", "User::User()\n{\n\tthis->id = 5;\n\tthis->name = \"abc\";\n}")]
-        [InlineData(SettingEnums.OutputLanguage.VbNet, "User.h", "\tString GetName();\n\tvoid SetName(String name);\n")]
-        [InlineData(SettingEnums.OutputLanguage.Java, "User.cs", "\t\tprivate String name = \"abc\";\n")]
-        [InlineData(SettingEnums.OutputLanguage.Cpp, "User.vb", "Public Class User\n\n\t''' <summary>番号</summary>\n\tPrivate _id As int = 5\n")]
-        [InlineData(SettingEnums.OutputLanguage.Python, "User.cls", "Private Sub Class_Initialize()\n\tm_Id = 5\n\tm_Name = \"abc\"\nEnd Sub\n")]
-        [InlineData(SettingEnums.OutputLanguage.Delphi, "User.java", "\tprivate String name = \"abc\";\n\n\t/**\n\t * 番号を取得します\n\t * @return 番号\n\t */\n\tpublic int getId() {\n\t\treturn this.id;\n")]
+        [InlineData(SettingEnums.OutputLanguage.C, "main.c", "struct User\n{\n\t// 番号\n\tint Id;\n")]
+        [InlineData(SettingEnums.OutputLanguage.Cpp, "User.cpp", "User::User()\n{\n\tthis->id = 5;\n\tthis->name = \"abc\";\n}")]
+        [InlineData(SettingEnums.OutputLanguage.Cpp, "User.h", "\tString GetName();\n\tvoid SetName(String name);\n")]
+        [InlineData(SettingEnums.OutputLanguage.CSharp, "User.cs", "\t\tprivate String name = \"abc\";\n")]
+        [InlineData(SettingEnums.OutputLanguage.VbNet, "User.vb", "Public Class User\n\n\t''' <summary>番号</summary>\n\tPrivate _id As int = 5\n")]
+        [InlineData(SettingEnums.OutputLanguage.Vb6, "User.cls", "Private Sub Class_Initialize()\n\tm_Id = 5\n\tm_Name = \"abc\"\nEnd Sub\n")]
+        [InlineData(SettingEnums.OutputLanguage.Java, "User.java", "\tprivate String name = \"abc\";\n\n\t/**\n\t * 番号を取得します\n\t * @return 番号\n\t */\n\tpublic int getId() {\n\t\treturn this.id;\n")]
         public void EachLanguageWritesItsSource(SettingEnums.OutputLanguage language, string fileName, string expected)
         {
             Assert.Contains(expected, Generate(language, fileName));
@@ -46,7 +46,7 @@ namespace ClassEditor.Tests
         public void CSharpDisplayModes(SettingEnums.CSharpDisplayMode mode, string expected)
         {
             AppSettings.EasyDisplayCSharp = mode;
-            Assert.Contains(expected, Generate(SettingEnums.OutputLanguage.Java, "User.cs"));
+            Assert.Contains(expected, Generate(SettingEnums.OutputLanguage.CSharp, "User.cs"));
         }
 
         [Theory]
@@ -57,14 +57,14 @@ namespace ClassEditor.Tests
         public void VbNetDisplayModes(SettingEnums.VbNetDisplayMode mode, string expected)
         {
             AppSettings.EasyDisplayVbNet = mode;
-            Assert.Contains(expected, Generate(SettingEnums.OutputLanguage.Cpp, "User.vb"));
+            Assert.Contains(expected, Generate(SettingEnums.OutputLanguage.VbNet, "User.vb"));
         }
 
         [Fact]
         public void CMainFileIsRemovedAndRewrittenEachRun()
         {
-            Generate(SettingEnums.OutputLanguage.CSharp, "main.c");
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
+            Generate(SettingEnums.OutputLanguage.C, "main.c");
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.C;
             CodeWriter writer = CreateWriter();
             writer.Generate(UserClass("Order"));
             writer.Generate(UserClass("User"));
@@ -83,14 +83,14 @@ namespace ClassEditor.Tests
             info.Properties[1].GetEnabled = false;
             info.Properties.Add(new ItemRecord { DataType = "Collection", ButsuriName = "Items" });
             info.Properties.Add(new ItemRecord { DataType = "int", ButsuriName = "Hidden", GetEnabled = false, SetEnabled = false });
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Cpp;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.VbNet;
             CreateWriter().Generate(info);
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Python;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Vb6;
             CreateWriter().Generate(info);
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
             CreateWriter().Generate(info);
             info.Properties.Add(new ItemRecord { DataType = "int", LogicalName = "名無し" });
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Delphi;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
             CreateWriter().Generate(info);
 
             string vb = File.ReadAllText(Path.Combine(OutputFolder, "User.vb"));
@@ -109,7 +109,7 @@ namespace ClassEditor.Tests
         [Fact]
         public void NoCheckedClassWritesNothing()
         {
-            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Delphi;
+            AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Java;
             ClassInfo info = WriteClass(UserClass());
             info.IsOutput = false;
             PropertyEditorDialog dialog = new PropertyEditorDialog();

@@ -23,14 +23,14 @@ namespace ClassEditor.Tests
         }
 
         [Theory]
-        [InlineData(SettingEnums.OutputLanguage.CSharp, "i*", "int*")]
-        [InlineData(SettingEnums.OutputLanguage.VbNet, "s", "short int")]
-        [InlineData(SettingEnums.OutputLanguage.Java, "s", "string")]
-        [InlineData(SettingEnums.OutputLanguage.Java, "S", "String")]
-        [InlineData(SettingEnums.OutputLanguage.Cpp, "i", "Integer")]
-        [InlineData(SettingEnums.OutputLanguage.Python, "v", "Variant")]
-        [InlineData(SettingEnums.OutputLanguage.Delphi, "b", "boolean")]
-        [InlineData(SettingEnums.OutputLanguage.Delphi, "Date", "Date")]
+        [InlineData(SettingEnums.OutputLanguage.C, "i*", "int*")]
+        [InlineData(SettingEnums.OutputLanguage.Cpp, "s", "short int")]
+        [InlineData(SettingEnums.OutputLanguage.CSharp, "s", "string")]
+        [InlineData(SettingEnums.OutputLanguage.CSharp, "S", "String")]
+        [InlineData(SettingEnums.OutputLanguage.VbNet, "i", "Integer")]
+        [InlineData(SettingEnums.OutputLanguage.Vb6, "v", "Variant")]
+        [InlineData(SettingEnums.OutputLanguage.Java, "b", "boolean")]
+        [InlineData(SettingEnums.OutputLanguage.Java, "Date", "Date")]
         public void DataTypeIsCompletedForChosenLanguage(SettingEnums.OutputLanguage language, string typed, string expected)
         {
             AppSettings.ProgramLanguage = language;
