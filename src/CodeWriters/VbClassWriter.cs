@@ -54,19 +54,19 @@ namespace CodeWriters
 
             // If no branch matches the setting, only the class header and "End Class" are written,
             // giving an empty class.
-            if (AppSettings.EasyDisplayVbNet == 0)
+            if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Normal)
             {
                 this.WriteClassic(writer, classInfo);                                // 従来形
             }
-            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Summary)
+            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Joined)
             {
                 this.WriteFieldAndProperty(writer, classInfo);                       // プロパティのみ
             }
-            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Detailed)
+            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.AutoProperty)
             {
                 this.WriteAutoPropertiesWithConstructor(writer, classInfo);          // プロパティ一行
             }
-            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.Full)
+            else if (AppSettings.EasyDisplayVbNet == SettingEnums.VbNetDisplayMode.AutoPropertyWithInitializer)
             {
                 this.WriteAutoPropertiesWithInitializer(writer, classInfo);          // プロパティ簡易記述
             }

@@ -617,25 +617,25 @@ namespace CodeWriters
                 writer.WriteLine(line);
             }
 
-            // Mode to style: Hidden writes all fields and then all properties; Summary writes each
-            // field next to its property; Detailed writes auto-properties with a constructor;
-            // Full writes auto-properties with initializers. An unmatched mode writes only
-            // the header comment and leaves the writer open.
+            // Mode to style: Normal writes all fields and then all properties; Joined writes each
+            // field next to its property; AutoProperty writes auto-properties with a constructor;
+            // AutoPropertyWithInitializer writes auto-properties with initializers. An unmatched
+            // mode writes only the header comment and leaves the writer open.
             switch (global::Models.AppSettings.EasyDisplayCSharp)
             {
-				case global::Models.SettingEnums.CSharpDisplayMode.Hidden:
+				case global::Models.SettingEnums.CSharpDisplayMode.Normal:
 					// フィールドとプロパティ
 					WriteFieldsThenProperties(writer, classInfo);
 					break;
-				case global::Models.SettingEnums.CSharpDisplayMode.Summary:
+				case global::Models.SettingEnums.CSharpDisplayMode.Joined:
 					// フィールドごとのプロパティ
 					WriteFieldWithProperty(writer, classInfo);
 					break;
-				case global::Models.SettingEnums.CSharpDisplayMode.Detailed:
+				case global::Models.SettingEnums.CSharpDisplayMode.AutoProperty:
 					// 自動プロパティ
 					WriteAutoPropertiesWithConstructor(writer, classInfo);
 					break;
-				case global::Models.SettingEnums.CSharpDisplayMode.Full:
+				case global::Models.SettingEnums.CSharpDisplayMode.AutoPropertyWithInitializer:
 					// 自動プロパティ（初期化子）
 					WriteAutoPropertiesWithInitializers(writer, classInfo);
 					break;

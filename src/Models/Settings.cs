@@ -24,9 +24,9 @@ namespace Models
         /// <summary> プログラム言語</summary>
         public static SettingEnums.OutputLanguage ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
         /// <summary> C＃簡単表示</summary>
-        public static SettingEnums.CSharpDisplayMode EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Hidden;
+        public static SettingEnums.CSharpDisplayMode EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Normal;
         /// <summary> VB簡単表示</summary>
-        public static SettingEnums.VbNetDisplayMode EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
+        public static SettingEnums.VbNetDisplayMode EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Normal;
 
 
         /// <summary>
@@ -159,10 +159,10 @@ namespace Models
             /// Members are stored by number in the settings file, so the values must stay as they
             /// are.
             /// </summary>
-            Hidden = 0,
-            Summary = 1,
-            Detailed = 2,
-            Full = 3
+            Normal = 0,
+            Joined = 1,
+            AutoProperty = 2,
+            AutoPropertyWithInitializer = 3
         }
 
         /// <summary>
@@ -173,10 +173,10 @@ namespace Models
             /// <summary>
             /// Stored by number in the same way as CSharpDisplayMode.
             /// </summary>
-            Hidden = 0,
-            Summary = 1,
-            Detailed = 2,
-            Full = 3
+            Normal = 0,
+            Joined = 1,
+            AutoProperty = 2,
+            AutoPropertyWithInitializer = 3
         }
     }
 }

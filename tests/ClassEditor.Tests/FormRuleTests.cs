@@ -143,22 +143,22 @@ namespace ClassEditor.Tests
             Assert.Equal(7, AppSettings.MainLeft);
 
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.Vb6;
-            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Summary;
-            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Detailed;
+            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Joined;
+            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.AutoProperty;
             AppSettings.MainHeight = 480;
             new AppSettings().Save();
             AppSettings.MainLeft = AppSettings.MainHeight = -1;
             AppSettings.ReadXmlFolder = AppSettings.SourceOutputFolder = "";
             AppSettings.ProgramLanguage = SettingEnums.OutputLanguage.CSharp;
-            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Hidden;
-            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
+            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Normal;
+            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Normal;
             new AppSettings().Load();
 
             Assert.Equal(new[] { 7, 480 }, new[] { AppSettings.MainLeft, AppSettings.MainHeight });
             Assert.Equal(new[] { XmlFolder, OutputFolder }, new[] { AppSettings.ReadXmlFolder, AppSettings.SourceOutputFolder });
             Assert.Equal(SettingEnums.OutputLanguage.Vb6, AppSettings.ProgramLanguage);
-            Assert.Equal(SettingEnums.CSharpDisplayMode.Summary, AppSettings.EasyDisplayCSharp);
-            Assert.Equal(SettingEnums.VbNetDisplayMode.Detailed, AppSettings.EasyDisplayVbNet);
+            Assert.Equal(SettingEnums.CSharpDisplayMode.Joined, AppSettings.EasyDisplayCSharp);
+            Assert.Equal(SettingEnums.VbNetDisplayMode.AutoProperty, AppSettings.EasyDisplayVbNet);
         }
 
         [Fact]

@@ -200,8 +200,8 @@ namespace ClassEditor.Tests
 
             Assert.Equal(folder, AppSettings.SourceOutputFolder);
             Assert.Equal(SettingEnums.OutputLanguage.C, AppSettings.ProgramLanguage);
-            Assert.Equal(SettingEnums.CSharpDisplayMode.Detailed, AppSettings.EasyDisplayCSharp);
-            Assert.Equal(SettingEnums.VbNetDisplayMode.Full, AppSettings.EasyDisplayVbNet);
+            Assert.Equal(SettingEnums.CSharpDisplayMode.AutoProperty, AppSettings.EasyDisplayCSharp);
+            Assert.Equal(SettingEnums.VbNetDisplayMode.AutoPropertyWithInitializer, AppSettings.EasyDisplayVbNet);
             Assert.Equal("構造体物理名", Field<ClassGrid>(form, "ClassGridView").Columns[2].HeaderText);
             Assert.IsType<Converters.CSharpTypeMapper>(Field<Converters.TypeNameMapper>(Field<PropertyGridView>(form, "PropertyGridView"), "editProcess"));
         }

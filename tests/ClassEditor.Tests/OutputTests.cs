@@ -39,10 +39,10 @@ namespace ClassEditor.Tests
         }
 
         [Theory]
-        [InlineData(SettingEnums.CSharpDisplayMode.Hidden, "\t\tprivate String name = \"abc\";\n\n\t\t/// <summary>\n\t\t/// 番号\n\t\t/// </summary>\n\t\tpublic int Id\n")]
-        [InlineData(SettingEnums.CSharpDisplayMode.Summary, "\t\tprivate int id = 5;\n\t\tpublic int Id\n")]
-        [InlineData(SettingEnums.CSharpDisplayMode.Detailed, "\t\tpublic User()\n\t\t{\n\t\t\tthis.Id = 5;\n")]
-        [InlineData(SettingEnums.CSharpDisplayMode.Full, "\t\tpublic int Id { get; set; } = 5;\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.Normal, "\t\tprivate String name = \"abc\";\n\n\t\t/// <summary>\n\t\t/// 番号\n\t\t/// </summary>\n\t\tpublic int Id\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.Joined, "\t\tprivate int id = 5;\n\t\tpublic int Id\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.AutoProperty, "\t\tpublic User()\n\t\t{\n\t\t\tthis.Id = 5;\n")]
+        [InlineData(SettingEnums.CSharpDisplayMode.AutoPropertyWithInitializer, "\t\tpublic int Id { get; set; } = 5;\n")]
         public void CSharpDisplayModes(SettingEnums.CSharpDisplayMode mode, string expected)
         {
             AppSettings.EasyDisplayCSharp = mode;
@@ -50,10 +50,10 @@ namespace ClassEditor.Tests
         }
 
         [Theory]
-        [InlineData(SettingEnums.VbNetDisplayMode.Hidden, "\tPrivate _id As int = 5\n\t''' <summary>名前</summary>\n")]
-        [InlineData(SettingEnums.VbNetDisplayMode.Summary, "\tPrivate _id As int = 5\n\tPublic Property Id() As int\n")]
-        [InlineData(SettingEnums.VbNetDisplayMode.Detailed, "\tPublic Sub New()\n\t\tMe.Id = 5\n")]
-        [InlineData(SettingEnums.VbNetDisplayMode.Full, "\tPublic Property Id As int = 5\n")]
+        [InlineData(SettingEnums.VbNetDisplayMode.Normal, "\tPrivate _id As int = 5\n\t''' <summary>名前</summary>\n")]
+        [InlineData(SettingEnums.VbNetDisplayMode.Joined, "\tPrivate _id As int = 5\n\tPublic Property Id() As int\n")]
+        [InlineData(SettingEnums.VbNetDisplayMode.AutoProperty, "\tPublic Sub New()\n\t\tMe.Id = 5\n")]
+        [InlineData(SettingEnums.VbNetDisplayMode.AutoPropertyWithInitializer, "\tPublic Property Id As int = 5\n")]
         public void VbNetDisplayModes(SettingEnums.VbNetDisplayMode mode, string expected)
         {
             AppSettings.EasyDisplayVbNet = mode;
@@ -76,8 +76,8 @@ namespace ClassEditor.Tests
         [Fact]
         public void AccessFlagsShapeTheProperties()
         {
-            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Hidden;
-            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.Detailed;
+            AppSettings.EasyDisplayVbNet = SettingEnums.VbNetDisplayMode.Normal;
+            AppSettings.EasyDisplayCSharp = SettingEnums.CSharpDisplayMode.AutoProperty;
             ClassInfo info = UserClass();
             info.Properties[0].SetEnabled = false;
             info.Properties[1].GetEnabled = false;
