@@ -259,7 +259,7 @@ namespace ClassEditor
             {
                 // グリッドの内容を再表示
                 this.ClassGridView.SetLanguageHeaders(global::Models.AppSettings.ProgramLanguage);
-                this.PropertyGridView.ClassSaver(global::Models.AppSettings.ProgramLanguage);
+                this.PropertyGridView.SetTypeMapper(global::Models.AppSettings.ProgramLanguage);
             }
             f.Dispose();
         }

@@ -41,7 +41,7 @@ namespace Controls
         /// <summary>
         /// 型名補完用インスタンス
         /// </summary>
-        Converters.TypeNameMapper editProcess;
+        Converters.TypeNameMapper typeMapper;
 
         protected override void Dispose(bool disposing)
         {
@@ -130,45 +130,45 @@ namespace Controls
 
         }
 
-        public void ClassSaver(global::Models.SettingEnums.OutputLanguage templateKindNo)
+        public void SetTypeMapper(global::Models.SettingEnums.OutputLanguage language)
         {
             // The mapper is cached here. CellEndEdit builds one lazily if it is still null.
-            this.editProcess = CreateEditProcess(templateKindNo);
+            this.typeMapper = CreateTypeMapper(language);
         }
 
-        private Converters.TypeNameMapper CreateEditProcess(global::Models.SettingEnums.OutputLanguage templateKindNo)
+        private Converters.TypeNameMapper CreateTypeMapper(global::Models.SettingEnums.OutputLanguage language)
         {
-            Converters.TypeNameMapper editProcess = null;
+            Converters.TypeNameMapper mapper = null;
             // A language with no case leaves the mapper null, and type completion is then skipped.
-            switch (templateKindNo)
+            switch (language)
             {
                 case global::Models.SettingEnums.OutputLanguage.C:
-                    editProcess = new Converters.CSharpTypeMapper();
+                    mapper = new Converters.CSharpTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.Cpp:
-                    editProcess = new Converters.CppTypeMapper();
+                    mapper = new Converters.CppTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.CSharp:
-                    editProcess = new Converters.ShorthandTypeMapper();
+                    mapper = new Converters.ShorthandTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.Java:
-                    editProcess = new Converters.JavaTypeMapper();
+                    mapper = new Converters.JavaTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.Vb6:
-                    editProcess = new Converters.VbTypeMapper();
+                    mapper = new Converters.VbTypeMapper();
                     break;
                 case global::Models.SettingEnums.OutputLanguage.VbNet:
-                    editProcess = new Converters.VbNetTypeMapper();
+                    mapper = new Converters.VbNetTypeMapper();
                     break;
             }
 
-            return editProcess;
+            return mapper;
 
         }
 
 
 
-        public void LoadRows(List<global::Models.ItemRecord> syuukeiInfoList)
+        public void LoadRows(List<global::Models.ItemRecord> items)
         {
             try
             {
@@ -179,18 +179,18 @@ namespace Controls
                 this.Rows.Clear();
 
                 // プロパティ情報から、順番にグリッドの行に展開
-                foreach (global::Models.ItemRecord syuukeiInfo in syuukeiInfoList)
+                foreach (global::Models.ItemRecord item in items)
                 {
                     // Rows.Count before the add includes the new-record line, so numbering starts
                     // at 1 while that line exists. For example, the first row gets "1".
                     this.Rows.Add(
                         this.Rows.Count.ToString(),
-                        syuukeiInfo.DataType,
-                        syuukeiInfo.ButsuriName,
-                        syuukeiInfo.LogicalName,
-                        syuukeiInfo.InitValue,
-                        syuukeiInfo.SetEnabled,
-                        syuukeiInfo.GetEnabled
+                        item.DataType,
+                        item.ButsuriName,
+                        item.LogicalName,
+                        item.InitValue,
+                        item.SetEnabled,
+                        item.GetEnabled
                         );
                 }
             }
@@ -230,29 +230,29 @@ namespace Controls
         public List<global::Models.ItemRecord> GetItems()
         {
 
-            List<global::Models.ItemRecord> syuukeiList = new List<global::Models.ItemRecord>();
+            List<global::Models.ItemRecord> itemList = new List<global::Models.ItemRecord>();
 
-            global::Models.ItemRecord newSyuukei = null;
+            global::Models.ItemRecord newItem = null;
 
             int rowCount = this.Rows.Count;
             for (int i = 0; i < rowCount; i++)
             {
                 if (!this.Rows[i].IsNewRow)
                 {
-                    newSyuukei = new global::Models.ItemRecord();
+                    newItem = new global::Models.ItemRecord();
                     // EditedFormattedValue also picks up a cell still in edit mode, so typing that
                     // has not been committed is included.
-                    newSyuukei.DataType = System.Convert.ToString(this.Rows[i].Cells[1].EditedFormattedValue);
-                    newSyuukei.ButsuriName = System.Convert.ToString(this.Rows[i].Cells[2].EditedFormattedValue);
-                    newSyuukei.LogicalName = System.Convert.ToString(this.Rows[i].Cells[3].EditedFormattedValue);
-                    newSyuukei.InitValue = System.Convert.ToString(this.Rows[i].Cells[4].EditedFormattedValue);
-                    newSyuukei.SetEnabled = System.Convert.ToBoolean(this.Rows[i].Cells[5].EditedFormattedValue);
-                    newSyuukei.GetEnabled = System.Convert.ToBoolean(this.Rows[i].Cells[6].EditedFormattedValue);
-                    syuukeiList.Add(newSyuukei);
+                    newItem.DataType = System.Convert.ToString(this.Rows[i].Cells[1].EditedFormattedValue);
+                    newItem.ButsuriName = System.Convert.ToString(this.Rows[i].Cells[2].EditedFormattedValue);
+                    newItem.LogicalName = System.Convert.ToString(this.Rows[i].Cells[3].EditedFormattedValue);
+                    newItem.InitValue = System.Convert.ToString(this.Rows[i].Cells[4].EditedFormattedValue);
+                    newItem.SetEnabled = System.Convert.ToBoolean(this.Rows[i].Cells[5].EditedFormattedValue);
+                    newItem.GetEnabled = System.Convert.ToBoolean(this.Rows[i].Cells[6].EditedFormattedValue);
+                    itemList.Add(newItem);
                 }
             }
 
-            return syuukeiList;
+            return itemList;
 
         }
 
@@ -283,17 +283,17 @@ namespace Controls
         {
             string text = System.Convert.ToString(this[e.ColumnIndex, e.RowIndex].EditedFormattedValue);
 
-            if (this.editProcess == null)
+            if (this.typeMapper == null)
             {
-                this.editProcess = this.CreateEditProcess(global::Models.AppSettings.ProgramLanguage);
+                this.typeMapper = this.CreateTypeMapper(global::Models.AppSettings.ProgramLanguage);
             }
 
             // Only the data type column is completed. The mapper's result replaces what was typed.
             if (e.ColumnIndex == 1)
             {
-                if (this.editProcess != null)
+                if (this.typeMapper != null)
                 {
-                    string result = this.editProcess.MapTypeName(text);
+                    string result = this.typeMapper.MapTypeName(text);
 
                     // 型を補完します
                     this[e.ColumnIndex, e.RowIndex].Value = result;

@@ -203,7 +203,7 @@ namespace ClassEditor.Tests
             Assert.Equal(SettingEnums.CSharpDisplayMode.AutoProperty, AppSettings.EasyDisplayCSharp);
             Assert.Equal(SettingEnums.VbNetDisplayMode.AutoPropertyWithInitializer, AppSettings.EasyDisplayVbNet);
             Assert.Equal("構造体物理名", Field<ClassGrid>(form, "ClassGridView").Columns[2].HeaderText);
-            Assert.IsType<Converters.CSharpTypeMapper>(Field<Converters.TypeNameMapper>(Field<PropertyGridView>(form, "PropertyGridView"), "editProcess"));
+            Assert.IsType<Converters.CSharpTypeMapper>(Field<Converters.TypeNameMapper>(Field<PropertyGridView>(form, "PropertyGridView"), "typeMapper"));
         }
 
         [Fact]
