@@ -115,8 +115,8 @@ namespace ClassEditor
             if (this.saveClassInfo == null || !saveClassInfo.Matches(selectedClassInfo))
             {
                 // データが変更されている場合は保存します。
-                System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？", global::Models.AppInfo.Title, MessageBoxButtons.OKCancel);
-                if (result2 == System.Windows.Forms.DialogResult.OK)
+                System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？", global::Models.AppInfo.Title, MessageBoxButtons.OKCancel);
+                if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // クラス情報保存
                     global::Storage.ClassInfoSerializer serialize = new global::Storage.ClassInfoSerializer();
@@ -128,31 +128,31 @@ namespace ClassEditor
 
         private void tsBtnNew_Click(object sender, EventArgs e)
         {
-            AddItemDialog frmStartup = new AddItemDialog();
-            DialogResult result = frmStartup.ShowDialog();
-            global::Models.ClassInfo newClassInfo;
+            AddItemDialog addDialog = new AddItemDialog();
+            DialogResult result = addDialog.ShowDialog();
+            global::Models.ClassInfo selectedClassInfo;
             List<global::Models.ItemRecord> propertyInfos;
-            DialogResult result2;
+            DialogResult saveResult;
             global::Storage.ClassInfoSerializer serialize;
 
             if (result == System.Windows.Forms.DialogResult.OK)
             {
-                newClassInfo = ClassGridView.GetSelectedClass();
-                if (newClassInfo != null)
+                selectedClassInfo = ClassGridView.GetSelectedClass();
+                if (selectedClassInfo != null)
                 {
                     propertyInfos = PropertyGridView.GetItems();
-                    newClassInfo.Properties = propertyInfos;
+                    selectedClassInfo.Properties = propertyInfos;
 
                     // Unlike closing, a null snapshot here means no prompt.
-                    if (this.saveClassInfo != null && !saveClassInfo.Matches(newClassInfo))
+                    if (this.saveClassInfo != null && !saveClassInfo.Matches(selectedClassInfo))
                     {
                         // データが変更されている場合は保存します。
-                        result2 = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？", global::Models.AppInfo.Title, MessageBoxButtons.OKCancel);
-                        if (result2 == System.Windows.Forms.DialogResult.OK)
+                        saveResult = System.Windows.Forms.MessageBox.Show("データが変更されています。保存しますか？", global::Models.AppInfo.Title, MessageBoxButtons.OKCancel);
+                        if (saveResult == System.Windows.Forms.DialogResult.OK)
                         {
                             // クラス情報保存
                             serialize = new global::Storage.ClassInfoSerializer();
-                            serialize.Save(newClassInfo);
+                            serialize.Save(selectedClassInfo);
                         }
                     }
                 }
@@ -161,9 +161,9 @@ namespace ClassEditor
 
             // This runs whatever the dialog returned. A row is added only when the dialog supplies
             // a class.
-            global::Models.ClassInfo newClassInfo2 = frmStartup.AddedClass;
-            frmStartup.Dispose();
-            if (newClassInfo2 != null)
+            global::Models.ClassInfo addedClassInfo = addDialog.AddedClass;
+            addDialog.Dispose();
+            if (addedClassInfo != null)
             {
                 // All rows are deselected first, so only the added class ends up selected.
                 foreach (System.Windows.Forms.DataGridViewRow row in this.ClassGridView.Rows)
@@ -173,7 +173,7 @@ namespace ClassEditor
                         row.Selected = false;
                     }
                 }
-                this.ClassGridView.AddClassRow(newClassInfo2);
+                this.ClassGridView.AddClassRow(addedClassInfo);
 
                 // The new class starts with an empty property list plus the new-record line.
                 this.PropertyGridView.ClearRows();

@@ -13,10 +13,10 @@ namespace Storage
         /// <param name="xmlFullPath">読み込むXmlフルパス</param>
         public ClassInfo Load(string xmlFullPath)
         {
-            ClassInfo ou_classData = new ClassInfo();
-            ItemRecord ou_propData = null;
+            ClassInfo classData = new ClassInfo();
+            ItemRecord propData = null;
 
-            XmlNode classInfoNode = null;
+            XmlNode valueNode = null;
             XmlNode targetNode = null;
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
@@ -29,20 +29,20 @@ namespace Storage
             targetNode = rootNode.ChildNodes.Item(0);
             // Convert.ToBoolean accepts "True" and "False" as written by bool.ToString; other text
             // throws a FormatException.
-            ou_classData.IsOutput = Convert.ToBoolean(targetNode.InnerText);
+            classData.IsOutput = Convert.ToBoolean(targetNode.InnerText);
             //2つめの子要素取得:ClassButsuriName
             targetNode = rootNode.ChildNodes.Item(1);
-            ou_classData.ButsuriName = targetNode.InnerText;
+            classData.ButsuriName = targetNode.InnerText;
             //3つめの子要素取得:ClassRonriName
             targetNode = rootNode.ChildNodes.Item(2);
-            ou_classData.RonriName = targetNode.InnerText;
+            classData.RonriName = targetNode.InnerText;
             //4つめの子要素取得:ClassComment
             targetNode = rootNode.ChildNodes.Item(3);
-            ou_classData.Comment = targetNode.InnerText;
+            classData.Comment = targetNode.InnerText;
             //5つめの子要素取得:FullFilePath
             targetNode = rootNode.ChildNodes.Item(4);
             // The stored path is read back as written; the grid uses its own path for each row.
-            ou_classData.FilePath = targetNode.InnerText;
+            classData.FilePath = targetNode.InnerText;
 
             // PropertyList is the sixth child; a file without it gives a null node here.
             XmlNode propList = rootNode.ChildNodes.Item(5);
@@ -50,31 +50,31 @@ namespace Storage
             {
                 foreach (XmlNode propInfo in propList.ChildNodes)
                 {
-                    ou_propData = new ItemRecord();
+                    propData = new ItemRecord();
                     //1つめの子要素を取得:DataType
-                    classInfoNode = propInfo.ChildNodes.Item(0);
-                    ou_propData.DataType = classInfoNode.InnerText;
+                    valueNode = propInfo.ChildNodes.Item(0);
+                    propData.DataType = valueNode.InnerText;
                     //2つめの子要素を取得:ButsuriName
-                    classInfoNode = propInfo.ChildNodes.Item(1);
-                    ou_propData.ButsuriName = classInfoNode.InnerText;
+                    valueNode = propInfo.ChildNodes.Item(1);
+                    propData.ButsuriName = valueNode.InnerText;
                     //3つめの子要素を取得:RonriName
-                    classInfoNode = propInfo.ChildNodes.Item(2);
-                    ou_propData.LogicalName = classInfoNode.InnerText;
+                    valueNode = propInfo.ChildNodes.Item(2);
+                    propData.LogicalName = valueNode.InnerText;
                     //4つめの子要素を取得:InitValue
-                    classInfoNode = propInfo.ChildNodes.Item(3);
-                    ou_propData.InitValue = classInfoNode.InnerText;
+                    valueNode = propInfo.ChildNodes.Item(3);
+                    propData.InitValue = valueNode.InnerText;
                     //5つめの子要素を取得:Setter
-                    classInfoNode = propInfo.ChildNodes.Item(4);
-                    ou_propData.SetEnabled = Convert.ToBoolean(classInfoNode.InnerText);
+                    valueNode = propInfo.ChildNodes.Item(4);
+                    propData.SetEnabled = Convert.ToBoolean(valueNode.InnerText);
                     //6つめの子要素を取得:Getter
-                    classInfoNode = propInfo.ChildNodes.Item(5);
-                    ou_propData.GetEnabled = Convert.ToBoolean(classInfoNode.InnerText);
+                    valueNode = propInfo.ChildNodes.Item(5);
+                    propData.GetEnabled = Convert.ToBoolean(valueNode.InnerText);
 
-                    ou_classData.Properties.Add(ou_propData);
+                    classData.Properties.Add(propData);
                 }
             }
 
-            return ou_classData;
+            return classData;
         }
 
         /// <summary>
