@@ -69,7 +69,6 @@ namespace CodeWriters
                     // Field names start lower case and method names upper case, e.g. "UserId"
                     // gives field userId and getUserId/setUserId.
                     string memberName = NameFormatter.ToFieldName(item.ButsuriName);   // メンバ変数用
-                    NameFormatter.ToPropertyName(item.ButsuriName);
                     line = "/**";
                     writer.WriteLine(Indent(1) + line);
                     line = " * " + item.LogicalName;

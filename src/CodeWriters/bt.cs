@@ -358,7 +358,6 @@ namespace CodeWriters
             {
                 if (item.GetEnabled || item.SetEnabled)
                 {
-                    string propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
                     string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     // Uses NameFormatter's default rather than the VB or C# rules in this file, so
                     // string quoting follows that helper.
@@ -453,7 +452,6 @@ namespace CodeWriters
             // Every item gets a member here, whether or not its Get or Set flag is set.
             foreach (global::Models.ItemRecord item in classInfo.Properties)
             {
-				propertyName = Helpers.NameFormatter.ToPropertyName(item.ButsuriName);
 				fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
 				writer.WriteLine(Indent(1) + "// " + item.LogicalName);
                 writer.WriteLine(Indent(1) + item.DataType + " " + fieldName + ";");
@@ -715,11 +713,11 @@ namespace CodeWriters
                     string fieldName = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
                     if (defaultValue != "")
                     {
-                        line = Helpers.NameFormatter.ToFieldName(item.ButsuriName) + " = " + defaultValue;
+                        line = fieldName + " = " + defaultValue;
                     }
                     else
                     {
-                        line = Helpers.NameFormatter.ToFieldName(item.ButsuriName);
+                        line = fieldName;
                     }
                     writer.WriteLine(Indent(2) + "/// <summary>" + item.LogicalName + "</summary>");
                     writer.WriteLine(Indent(2) + "private " + item.DataType + " " + line + ";");
