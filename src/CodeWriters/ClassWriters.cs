@@ -275,48 +275,6 @@ namespace CodeWriters
 	}
 }
 
-namespace Converters
-{
-	/// <summary>
-	/// Maps one-letter type codes to Java type names, ignoring case. Example: "i" gives int, "s"
-	/// gives String. Any other code is returned unchanged.
-	/// </summary>
-	public class JavaTypeMapper : TypeNameMapper
-	{
-		public override string MapTypeName(string typeName)
-        {
-			// 型の名前を置換
-			string mapped = typeName;
-			// ToUpper is called on typeName directly, so a null typeName throws here.
-			switch (typeName.ToUpper())
-			{
-				case "B":
-					mapped = "boolean";
-					break;
-				case "C":
-					mapped = "char";
-					break;
-				case "D":
-					mapped = "double";
-					break;
-				case "F":
-					mapped = "float";
-					break;
-				case "I":
-					mapped = "int";
-					break;
-				case "L":
-					mapped = "long";
-					break;
-				case "S":
-					mapped = "String";
-					break;
-			}
-            return mapped;
-		}
-	}
-}
-
 namespace CodeWriters
 {
 	/// <summary>
@@ -476,50 +434,6 @@ namespace CodeWriters
 			}			
 			writer.WriteLine("};");
             writer.Close();
-		}
-	}
-}
-
-namespace Converters
-{
-	/// <summary>
-	/// Maps one-letter type codes to VB type names, ignoring case. Example: "c" gives Currency, "o"
-	/// gives Object. Unlisted codes are returned unchanged.
-	/// </summary>
-	public class VbTypeMapper : TypeNameMapper
-	{
-		public override string MapTypeName(string typeName)
-        {
-			// 型の名前を置換
-			string mapped = typeName;
-			switch (typeName.ToUpper())
-			{
-				case "B":
-					mapped = "Boolean";
-					break;
-				case "I":
-					mapped = "Integer";
-					break;
-				case "L":
-					mapped = "Long";
-					break;
-				case "D":
-					mapped = "Double";
-					break;
-				case "C":
-					mapped = "Currency";
-					break;
-				case "O":
-					mapped = "Object";
-					break;
-				case "S":
-					mapped = "String";
-					break;
-				case "V":
-					mapped = "Variant";
-					break;
-			}
-            return mapped;
 		}
 	}
 }
