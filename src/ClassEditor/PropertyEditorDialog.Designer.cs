@@ -30,9 +30,9 @@ namespace ClassEditor
         {
             this.btnOutputStart = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
-            this.btnFolderSelect = new System.Windows.Forms.Button();
+            this.btnDisplayFolder = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
-            this.lblOutputFolder = new System.Windows.Forms.TextBox();
+            this.txtOutputFolder = new System.Windows.Forms.TextBox();
             this.SuspendLayout();
             // 
             // btnOutputStart
@@ -55,15 +55,15 @@ namespace ClassEditor
             this.btnClose.UseVisualStyleBackColor = true;
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
-            // btnFolderSelect
+            // btnDisplayFolder
             // 
-            this.btnFolderSelect.Location = new System.Drawing.Point(289, 16);
-            this.btnFolderSelect.Name = "btnFolderSelect";
-            this.btnFolderSelect.Size = new System.Drawing.Size(52, 26);
-            this.btnFolderSelect.TabIndex = 3;
-            this.btnFolderSelect.Text = "表示";
-            this.btnFolderSelect.UseVisualStyleBackColor = true;
-            this.btnFolderSelect.Click += new System.EventHandler(this.btnFolderSelect_Click);
+            this.btnDisplayFolder.Location = new System.Drawing.Point(289, 16);
+            this.btnDisplayFolder.Name = "btnDisplayFolder";
+            this.btnDisplayFolder.Size = new System.Drawing.Size(52, 26);
+            this.btnDisplayFolder.TabIndex = 3;
+            this.btnDisplayFolder.Text = "表示";
+            this.btnDisplayFolder.UseVisualStyleBackColor = true;
+            this.btnDisplayFolder.Click += new System.EventHandler(this.btnDisplayFolder_Click);
             // 
             // label1
             // 
@@ -74,24 +74,24 @@ namespace ClassEditor
             this.label1.TabIndex = 4;
             this.label1.Text = "出力フォルダ：";
             // 
-            // lblOutputFolder
+            // txtOutputFolder
             // 
-            this.lblOutputFolder.BackColor = System.Drawing.SystemColors.Control;
-            this.lblOutputFolder.Location = new System.Drawing.Point(80, 18);
-            this.lblOutputFolder.Multiline = true;
-            this.lblOutputFolder.Name = "lblOutputFolder";
-            this.lblOutputFolder.Size = new System.Drawing.Size(203, 22);
-            this.lblOutputFolder.TabIndex = 5;
-            this.lblOutputFolder.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lblOutputFolder_KeyPress);
+            this.txtOutputFolder.BackColor = System.Drawing.SystemColors.Control;
+            this.txtOutputFolder.Location = new System.Drawing.Point(80, 18);
+            this.txtOutputFolder.Multiline = true;
+            this.txtOutputFolder.Name = "txtOutputFolder";
+            this.txtOutputFolder.Size = new System.Drawing.Size(203, 22);
+            this.txtOutputFolder.TabIndex = 5;
+            this.txtOutputFolder.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtOutputFolder_KeyPress);
             // 
             // frmResult
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(351, 89);
-            this.Controls.Add(this.lblOutputFolder);
+            this.Controls.Add(this.txtOutputFolder);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.btnFolderSelect);
+            this.Controls.Add(this.btnDisplayFolder);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.btnOutputStart);
             this.Name = "frmResult";
@@ -106,8 +106,8 @@ namespace ClassEditor
 
         private System.Windows.Forms.Button btnOutputStart;
         private System.Windows.Forms.Button btnClose;
-        private System.Windows.Forms.Button btnFolderSelect;
+        private System.Windows.Forms.Button btnDisplayFolder;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.TextBox lblOutputFolder;
+        private System.Windows.Forms.TextBox txtOutputFolder;
     }
 }

@@ -20,7 +20,7 @@ namespace ClassEditor
 
         private void PropertyEditorDialog_Load(object sender, EventArgs e)
         {
-            lblOutputFolder.Text = AppSettings.SourceOutputFolder;
+            txtOutputFolder.Text = AppSettings.SourceOutputFolder;
         }
 
         /// <summary>
@@ -34,9 +34,9 @@ namespace ClassEditor
             classList = classes;
         }
 
-        private void btnFolderSelect_Click(object sender, EventArgs e)
+        private void btnDisplayFolder_Click(object sender, EventArgs e)
         {
-            string folder = lblOutputFolder.Text;
+            string folder = txtOutputFolder.Text;
             Process.Start("EXPLORER.EXE", "\"" + folder.Replace("\"", "") + "\"");
         }
 
@@ -136,7 +136,7 @@ namespace ClassEditor
             Close();
         }
 
-        private void lblOutputFolder_KeyPress(object sender, KeyPressEventArgs e)
+        private void txtOutputFolder_KeyPress(object sender, KeyPressEventArgs e)
         {
             // 入力不可
             e.Handled = true;
