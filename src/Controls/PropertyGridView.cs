@@ -386,14 +386,14 @@ namespace Controls
         {
             // A whole-row selection is tried first. The cell selection is used only when no full
             // row moved.
-            bool selectResult = MoveTopAndBottomSelectRow();
+            bool selectResult = MoveSelectedRowsUp();
             if (!selectResult)
             {
-                MoveTopAndBottomSelectCell();
+                MoveSelectedCellRowsUp();
             }
         }
 
-        private bool MoveTopAndBottomSelectRow()
+        private bool MoveSelectedRowsUp()
         {
             bool result = false;
 
@@ -434,7 +434,7 @@ namespace Controls
 
         }
 
-        private void MoveTopAndBottomSelectCell()
+        private void MoveSelectedCellRowsUp()
         {
 
             if (this.SelectedCells == null || this.SelectedCells.Count == 0)
@@ -468,14 +468,14 @@ namespace Controls
 
         public void MoveRowsDown()
         {
-            bool selectResult = MoveBottomUpSelectRow();
+            bool selectResult = MoveSelectedRowsDown();
             if (!selectResult)
             {
-                MoveBottomUpSelectCell();
+                MoveSelectedCellRowsDown();
             }
         }
 
-        private bool MoveBottomUpSelectRow()
+        private bool MoveSelectedRowsDown()
         {
             bool result = false;
             if (this.SelectedRows == null || this.SelectedRows.Count == 0)
@@ -516,7 +516,7 @@ namespace Controls
             return result;
         }
 
-        private void MoveBottomUpSelectCell()
+        private void MoveSelectedCellRowsDown()
         {
             if (this.SelectedCells == null || this.SelectedCells.Count == 0)
             {
@@ -550,7 +550,7 @@ namespace Controls
         }
 
 
-        private List<int> GetSelectedRows(bool isDesc)
+        private List<int> GetSelectedRows(bool ascending)
         {
             SortedList<int, int> uniqueList = new SortedList<int, int>();
 
@@ -572,7 +572,7 @@ namespace Controls
                 rowList.Add(val);
             }
 
-            if (!isDesc)
+            if (!ascending)
             {
                 rowList.Reverse();
             }
@@ -580,7 +580,7 @@ namespace Controls
             return rowList;
         }
 
-        private List<int> GetSelectedCellRows(bool isDesc)
+        private List<int> GetSelectedCellRows(bool ascending)
         {
             SortedList<int, int> uniqueList = new SortedList<int, int>();
 
@@ -600,7 +600,7 @@ namespace Controls
                 rowList.Add(val);
             }
 
-            if (!isDesc)
+            if (!ascending)
             {
                 rowList.Reverse();
             }
