@@ -79,11 +79,11 @@ namespace Models
             }
             if (dict.ContainsKey("ReadXmlFolder"))
             {
-                ReadXmlFolder = Convert.ToString(dict["ReadXmlFolder"]);
+                ReadXmlFolder = dict["ReadXmlFolder"];
             }
             if (dict.ContainsKey("SourceOutputFolder"))
             {
-                SourceOutputFolder = Convert.ToString(dict["SourceOutputFolder"]);
+                SourceOutputFolder = dict["SourceOutputFolder"];
             }
             if (dict.ContainsKey("EasyDisplayCSharp"))
             {
