@@ -47,7 +47,8 @@ namespace ClassEditor
                 MessageBox.Show("物理名に使用できない文字が含まれています。");
                 return;
             }
-            if (File.Exists(AppSettings.ReadXmlFolder + "\\" + txtButsuriName.Text + ".xml"))
+            string filePath = AppSettings.ReadXmlFolder + "\\" + txtButsuriName.Text + ".xml";
+            if (File.Exists(filePath))
             {
                 MessageBox.Show("同じ物理名のクラスが既に存在します。");
                 return;
@@ -58,7 +59,6 @@ namespace ClassEditor
             addedClass.RonriName = txtRonriName.Text;
             addedClass.Comment = txtComment.Text;
             addedClass.IsOutput = true;
-            string filePath = AppSettings.ReadXmlFolder + "\\" + addedClass.ButsuriName + ".xml";
             addedClass.FilePath = filePath;
 
             // XMLに保存する

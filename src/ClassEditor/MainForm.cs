@@ -250,18 +250,19 @@ namespace ClassEditor
         private void tsBtnSetting_Click(object sender, EventArgs e)
         {
             // 設定画面立ち上げ
-            var f = new ViewOptionsDialog();
-            f.ShowDialog();
-
-            // Only when the dialog reports a language change are the headers and the type mapper
-            // rebuilt for the chosen language.
-            if (f.LanguageChanged)
+            using (var f = new ViewOptionsDialog())
             {
-                // グリッドの内容を再表示
-                this.ClassGridView.SetLanguageHeaders(global::Models.AppSettings.ProgramLanguage);
-                this.PropertyGridView.SetTypeMapper(global::Models.AppSettings.ProgramLanguage);
+                f.ShowDialog();
+
+                // Only when the dialog reports a language change are the headers and the type
+                // mapper rebuilt for the chosen language.
+                if (f.LanguageChanged)
+                {
+                    // グリッドの内容を再表示
+                    this.ClassGridView.SetLanguageHeaders(global::Models.AppSettings.ProgramLanguage);
+                    this.PropertyGridView.SetTypeMapper(global::Models.AppSettings.ProgramLanguage);
+                }
             }
-            f.Dispose();
         }
 
         /// <summary>
